@@ -2032,7 +2032,7 @@ namespace EltaRex
 
             if (dialogFlag)
             {
-                sg.ShowDialog();
+                dialogueResult = sg.ShowDialog();
             }
             else
             {

@@ -809,6 +809,19 @@ namespace EltaRex
         } /* helpButton_Click method */
 
         /// <summary>
+        /// Mono does not turn F1 into HelpRequested, so the key is raised as that event here.
+        /// </summary>
+        protected override bool ProcessCmdKey ( ref Message msg, Keys keyData )
+        {
+            if ( keyData == Keys.F1 )
+            {
+                OnHelpRequested ( new HelpEventArgs ( MousePosition ) );
+                return true;
+            }
+            return base.ProcessCmdKey ( ref msg, keyData );
+        } /* ProcessCmdKey method */
+
+        /// <summary>
         /// Raised by F1, and shows the same help as the Help button.
         /// </summary>
         private void ReportsSelectionBase_HelpRequested ( object sender,
