@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -62,6 +64,58 @@ namespace EltaRex.Tests
             });
             Assert.Null(dlg.ShowInputReportSelectionDlg(flags, "rep", dir, 0, 0));
             Assert.Equal(new[] { "Coordinates", "Tee", "Valve", "Bend" }, restored);
+        }
+
+        [Fact]
+        public void OkIsRefusedWithoutReportsAndWhenNoPointsAreHighlighted()
+        {
+            string dir = Ui.TempModelDir();
+            string empty = null, limit = null;
+            bool stayedOpen = false;
+            Ui.Steps(
+                form => Ui.Click(form, "okButton"),
+                box => { empty = Ui.MessageText(box); Ui.Answer(box, DialogResult.OK); },
+                form =>
+                {
+                    Add((ReportsSelectionBase)form, "Bend");
+                    Ui.Get<CheckBox>(form, "checkBox2").Checked = true;
+                    Ui.Click(form, "okButton");
+                },
+                box => { limit = Ui.MessageText(box); Ui.Answer(box, DialogResult.OK); },
+                form => { stayedOpen = form.Visible; Ui.Click(form, "cancelButton"); });
+            Assert.Null(new ReportSelectionDlg().ShowInputReportSelectionDlg(new int[44], "rep", dir, 0, 9));
+            Assert.Equal(EltaRexResource.No_Report, empty);
+            Assert.Equal(EltaRexResource.Limit_Results, limit);
+            Assert.True(stayedOpen);
+        }
+
+        static void PressF1(Form form)
+        {
+            Message msg = new Message();
+            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { msg, Keys.F1 });
+        }
+
+        [Fact]
+        public void HelpButtonAndF1AskTheHostForEachDialogsTopic()
+        {
+            string dir = Ui.TempModelDir();
+            ReportSelectionDlg dlg = new ReportSelectionDlg();
+            Action<Form> help = form => { Ui.Click(form, "helpButton"); Ui.Click(form, "cancelButton"); };
+            Action<Form> f1 = form => { PressF1(form); Ui.Click(form, "cancelButton"); };
+            string printed = Ui.HostOutput(() =>
+            {
+                Ui.Steps(help);
+                dlg.ShowInputReportSelectionDlg(new int[44], "rep", dir, 0, 0);
+                Ui.Steps(f1);
+                dlg.ShowTextInputReportSelectionDlg(new int[44], "rep", dir, 2, 0);
+                Ui.Steps(f1);
+                dlg.ShowOutputReportSelectionDlg(new int[29], "rep", dir, new[] { "", "" }, new int[4], 1, 0);
+                Ui.Steps(help);
+                dlg.ShowTextOutputReportSelectionDlg(new int[29], "rep", dir, new[] { "", "" }, new int[4], 3, 0);
+            });
+            Assert.Equal(new[] { "host: context help 47", "host: context help 7002", "host: context help 93", "host: context help 982" },
+                printed.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
         }
     }
 }

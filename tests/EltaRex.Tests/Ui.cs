@@ -10,27 +10,45 @@ using Xunit;
 
 namespace EltaRex.Tests
 {
-    /// Drives the library's modal forms as a user would: each step runs on the UI thread when the
-    /// next form (dialog or message box) has opened.
+    /// Drives the library's modal forms as a user would: each step runs on the UI thread when
+    /// another form (a dialog or a message box) has come on top.
     static class Ui
     {
         public static void Steps(params Action<Form>[] steps)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Form last = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f));
-                if (top == null || queue.Count == 0)
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (top == null || top == last || queue.Count == 0)
                     return;
-                seen.Add(top);
+                last = top;
                 Action<Form> step = queue.Dequeue();
                 if (queue.Count == 0)
                     timer.Stop();
-                step(top);
+                // Run after this tick returns, so that the timer keeps ticking while the step
+                // waits in a modal form of its own.
+                top.BeginInvoke((Action)(() =>
+                {
+                    try { step(top); }
+                    catch (Exception ex)
+                    {
+                        // A failed step closes every form, so that the test goes on to fail.
+                        Console.Error.WriteLine(ex);
+                        timer.Stop();
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                            form.Close();
+                    }
+                }));
             };
             timer.Start();
+        }
+
+        public static string MessageText(Form messageBox)
+        {
+            return Get<string>(messageBox, "msgbox_text");
         }
 
         /// A named control of a form, found as the designer named it.
