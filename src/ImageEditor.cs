@@ -198,7 +198,6 @@ namespace EltaRex
         {
             InitializeComponent();
             this.Controls.Add(pictureBox1);
-            pictureBox1.Paint += new PaintEventHandler(DrawRectangle_Paint);
             picturePanel.Controls.Add(pictureBox1);
             if (File.Exists(DirectoryManager.ImlFilePath))
             {

@@ -53,6 +53,8 @@ namespace EltaRex.Tests
             Assert.Equal(new[] { 3, 19, 20, 21 }, Enumerable.Range(0, 44).Where(i => flags[i] == 1).ToArray());
             Assert.Equal("rep", dlg.GetFName());
             Assert.Equal(3, dlg.GetFNameLength());
+            Assert.Equal(0, dlg.ImagesCount);
+            Assert.Empty(System.IO.Directory.GetFiles(dir, "*.docx"));   // no report has images
             Assert.Equal(new[] { "Coordinates", "Tee", "Valve", "Bend" },
                 new RpxmInterpreter(dir + "Model.rxm").ReadFile().Select(r => r.ReportName).ToArray());
 

@@ -52,7 +52,7 @@ namespace EltaRex.Tests
         }
 
         /// A named control of a form, found as the designer named it.
-        public static T Get<T>(Control form, string name) where T : class
+        public static T Get<T>(object form, string name) where T : class
         {
             FieldInfo field = null;
             for (Type t = form.GetType(); field == null && t != null; t = t.BaseType)
@@ -65,10 +65,18 @@ namespace EltaRex.Tests
             Get<Button>(form, button).PerformClick();
         }
 
+        /// Answers Mono's open or save file dialog with a path.
+        public static void ChooseFile(Form fileDialog, string path)
+        {
+            object dialog = Get<object>(fileDialog, "owner");
+            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Get<Button>(dialog, "openSaveButton").PerformClick();
+        }
+
         /// Raises a protected On... event method of a control, as the window system does.
         public static void Raise(Control control, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null,
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null,
                 new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 

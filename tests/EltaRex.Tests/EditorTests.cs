@@ -1,0 +1,126 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static EltaRex.Tests.GalleryTests;
+
+namespace EltaRex.Tests
+{
+    public class EditorTests
+    {
+        static void Drag(Form editor, int x1, int y1, int x2, int y2)
+        {
+            PictureBox picture = Ui.Get<PictureBox>(editor, "pictureBox1");
+            Ui.Raise(picture, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+            Ui.Raise(picture, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
+            Ui.Raise(picture, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
+        }
+
+        static void Press(Form editor, string item)
+        {
+            Ui.Get<ToolStripItem>(editor, item).PerformClick();
+        }
+
+        /// Puts a gray 100x80 picture into the model's gallery as the editor's own save does.
+        static string GrayGallery()
+        {
+            string dir = Ui.TempModelDir();
+            DirectoryManager.ModelDirectory = dir;
+            Bitmap gray = new Bitmap(100, 80);
+            using (Graphics g = Graphics.FromImage(gray))
+                g.Clear(Color.Gray);
+            new SaveToGallery(gray, "pic.png", false).saveButton_Click(null, null);
+            return dir;
+        }
+
+        [Fact]
+        public void SaveToGalleryAddsANameAndReplacesThePictureOfAnExistingOne()
+        {
+            string dir = GrayGallery();
+            Ui.Steps(form =>
+            {
+                Ui.Get<TextBox>(form, "nameTextBox").Text = "copy.png";
+                Ui.Click(form, "saveButton");
+            });
+            Assert.Equal(DialogResult.OK, new SaveToGallery(new Bitmap(10, 10), "pic.png", true).ShowDialog());
+            new SaveToGallery(new Bitmap(20, 20), "pic.png", false).saveButton_Click(null, null);
+
+            Assert.Equal("pic.png", SaveToGallery.imageClass.ImageName);
+            Assert.Equal(new[] { "pic.png:20", "copy.png:10" },
+                GalleryFile(dir).Select(i => i.ImageName + ":" + i.ImageObject.Width).ToArray());
+            Assert.Equal(2, ReportsSelectionBase.ModelImageList.Count);
+        }
+
+        [Fact]
+        public void ShapesDrawnOnAGalleryImageReachTheGalleryAndTheFileSaved()
+        {
+            string dir = GrayGallery();
+            ImageEditor editor = new ImageEditor("pic.png");
+            Ui.Steps(
+                form =>
+                {
+                    Press(form, "StoolStripButton");
+                    Drag(form, 10, 10, 50, 40);                       // outlined rectangle
+                    Press(form, "ellipseToolStripMenuItem1");
+                    Press(form, "drawFillToolStripMenuItem");
+                    Ui.Get<TrackBar>(form, "TransparencytrackBar").Value = 128;
+                    Drag(form, 60, 10, 90, 40);                       // half transparent white ellipse
+                    Press(form, "saveToImageGalleryToolStripButton");
+                    Press(form, "saveAsToolStripMenuItem");
+                },
+                file => Ui.ChooseFile(file, dir + "out.png"),
+                form => form.Close(),
+                box => Ui.Answer(box, DialogResult.No));   // saved to disk since the gallery save
+            editor.ShowDialog();
+
+            Bitmap saved = (Bitmap)GalleryFile(dir).Single(i => i.ImageName == "pic.png").ImageObject;
+            using (Bitmap file = new Bitmap(dir + "out.png"))
+                foreach (Bitmap bmp in new[] { saved, file })
+                {
+                    Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(10, 25).ToArgb());
+                    Assert.Equal(Color.Gray.ToArgb(), bmp.GetPixel(30, 25).ToArgb());
+                    Color ellipse = bmp.GetPixel(75, 25);
+                    Assert.InRange(ellipse.R, Color.Gray.R + 40, 230);
+                }
+        }
+
+        [Fact]
+        public void CaptureEditorUndoesRedoesAndAsksBeforeClosingUnsaved()
+        {
+            string dir = Ui.TempModelDir();
+            ImageEditor editor = new ImageEditor(new Point(0, 0), new Size(60, 40));
+            string question = null;
+            Color undone = Color.Empty;
+            Ui.Steps(
+                form =>
+                {
+                    editor.ColorOutline = Color.Red;   // as the outline colour button sets it
+                    Press(form, "StoolStripButton");
+                    Drag(form, 5, 5, 30, 20);
+                    Press(form, "UndotoolStripButton");
+                    Press(form, "saveAsToolStripMenuItem");
+                },
+                file => Ui.ChooseFile(file, dir + "shot.png"),
+                form =>
+                {
+                    using (Bitmap first = new Bitmap(dir + "shot.png"))
+                        undone = first.GetPixel(5, 10);
+                    Press(form, "RedotoolStripButton");
+                    form.Close();
+                },
+                box => { question = Ui.MessageText(box); Ui.Answer(box, DialogResult.Cancel); },
+                form =>
+                {
+                    Press(form, "SavetoolStripButton");
+                    form.Close();
+                });
+            editor.ShowDialog();
+
+            Assert.Equal(new Size(60, 40), Ui.Get<PictureBox>(editor, "pictureBox1").Image.Size);
+            Assert.NotEqual(Color.Red.ToArgb(), undone.ToArgb());
+            Assert.Equal("Save Changes to Image?", question);
+            using (Bitmap second = new Bitmap(dir + "shot.png"))
+                Assert.Equal(Color.Red.ToArgb(), second.GetPixel(5, 10).ToArgb());
+        }
+    }
+}
