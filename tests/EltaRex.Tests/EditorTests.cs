@@ -91,6 +91,8 @@ namespace EltaRex.Tests
             ImageEditor editor = new ImageEditor(new Point(0, 0), new Size(60, 40));
             string question = null;
             Color undone = Color.Empty;
+            bool copied = false;
+            Image opened = null;
             Ui.Steps(
                 form =>
                 {
@@ -112,11 +114,19 @@ namespace EltaRex.Tests
                 form =>
                 {
                     Press(form, "SavetoolStripButton");
-                    form.Close();
-                });
+                    Clipboard.Clear();
+                    Press(form, "CopytoolStripButton");
+                    copied = Clipboard.ContainsImage();   // Mono's clipboard gives no image back
+                    Press(form, "openToolStripButton");
+                },
+                box => Ui.Answer(box, DialogResult.No),    // the copy baked the shapes in again
+                file => Ui.ChooseFile(file, Picture(dir, "red.png", Color.Red)),
+                form => { opened = Ui.Get<PictureBox>(form, "pictureBox1").Image; form.Close(); },
+                box => Ui.Answer(box, DialogResult.No));
             editor.ShowDialog();
 
-            Assert.Equal(new Size(60, 40), Ui.Get<PictureBox>(editor, "pictureBox1").Image.Size);
+            Assert.True(copied);
+            Assert.Equal(new Size(40, 30), opened.Size);
             Assert.NotEqual(Color.Red.ToArgb(), undone.ToArgb());
             Assert.Equal("Save Changes to Image?", question);
             using (Bitmap second = new Bitmap(dir + "shot.png"))

@@ -17,12 +17,17 @@ namespace EltaRex.Tests
         public static void Steps(params Action<Form>[] steps)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
-            Form last = null;
+            Form last = null, seen = null;
+            int settled = 0;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-                if (top == null || top == last || queue.Count == 0)
+                // A form is used once it has stayed on top for a few ticks, as its own loading
+                // (a file dialog reading its folder) may still be going on when it shows.
+                settled = top == seen ? settled + 1 : 0;
+                seen = top;
+                if (top == null || top == last || settled < 4 || queue.Count == 0)
                     return;
                 last = top;
                 Action<Form> step = queue.Dequeue();
