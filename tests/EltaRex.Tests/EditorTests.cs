@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -131,6 +132,39 @@ namespace EltaRex.Tests
             Assert.Equal("Save Changes to Image?", question);
             using (Bitmap second = new Bitmap(dir + "shot.png"))
                 Assert.Equal(Color.Red.ToArgb(), second.GetPixel(5, 10).ToArgb());
+        }
+
+        [Fact]
+        public void CaptureSavedToTheGalleryUnderANewNameKeepsThatName()
+        {
+            string dir = Ui.TempModelDir();
+            DirectoryManager.ModelDirectory = dir;
+            bool asked = false;
+            Ui.Steps(
+                form => Press(form, "saveToImageGalleryToolStripButton"),
+                save =>
+                {
+                    Ui.Get<TextBox>(save, "nameTextBox").Text = "shot.png";
+                    Ui.Click(save, "saveButton");
+                },
+                form =>
+                {
+                    ImageEditor editor = (ImageEditor)form;
+                    editor.ColorOutline = Color.Red;
+                    Press(editor, "StoolStripButton");
+                    Drag(editor, 5, 5, 30, 20);
+                    // Neither a second name dialog nor a save prompt on closing is expected.
+                    Action<Form> refuse = f => { asked = true; if (f is SaveToGallery) f.Close(); else Ui.Answer(f, DialogResult.No); };
+                    Ui.Steps(refuse, refuse);
+                    Press(editor, "saveToImageGalleryToolStripButton");
+                    editor.Close();
+                });
+            new ImageEditor(new Point(0, 0), new Size(60, 40)).ShowDialog();
+
+            Assert.False(asked);
+            ImageClass saved = GalleryFile(dir).Single();
+            Assert.Equal("shot.png", saved.ImageName);
+            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)saved.ImageObject).GetPixel(5, 10).ToArgb());
         }
     }
 }

@@ -14,8 +14,13 @@ namespace EltaRex.Tests
     /// another form (a dialog or a message box) has come on top.
     static class Ui
     {
+        static readonly List<Timer> timers = new List<Timer>();
+
+        /// Replaces the steps still waiting from before.
         public static void Steps(params Action<Form>[] steps)
         {
+            timers.ForEach(t => t.Stop());
+            timers.Clear();
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             Form last = null, seen = null;
             int settled = 0;
@@ -48,6 +53,7 @@ namespace EltaRex.Tests
                     }
                 }));
             };
+            timers.Add(timer);
             timer.Start();
         }
 
