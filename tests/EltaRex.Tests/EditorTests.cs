@@ -56,8 +56,10 @@ namespace EltaRex.Tests
         public void ShapesDrawnOnAGalleryImageReachTheGalleryAndTheFileSaved()
         {
             string dir = GrayGallery();
-            ImageEditor editor = new ImageEditor("pic.png");
+            string[] reloaded = null;
             Ui.Steps(
+                OpenGallery,
+                gallery => { Pick(Ui.Get<ListView>(gallery, "imageListView"), "pic.png"); Ui.Click(gallery, "openEdButton"); },
                 form =>
                 {
                     Press(form, "StoolStripButton");
@@ -71,9 +73,16 @@ namespace EltaRex.Tests
                 },
                 file => Ui.ChooseFile(file, dir + "out.png"),
                 form => form.Close(),
-                box => Ui.Answer(box, DialogResult.No));   // saved to disk since the gallery save
-            editor.ShowDialog();
+                box => Ui.Answer(box, DialogResult.No),   // saved to disk since the gallery save
+                gallery =>
+                {
+                    reloaded = Ui.Get<ListView>(gallery, "imageListView").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                    Ui.Click(gallery, "cancelButton");
+                },
+                dialog => Ui.Click(dialog, "cancelButton"));
+            new ReportSelectionDlg().ShowInputReportSelectionDlg(new int[44], "rep", dir, 0, 0);
 
+            Assert.Equal(new[] { "pic.png" }, reloaded);
             Bitmap saved = (Bitmap)GalleryFile(dir).Single(i => i.ImageName == "pic.png").ImageObject;
             using (Bitmap file = new Bitmap(dir + "out.png"))
                 foreach (Bitmap bmp in new[] { saved, file })

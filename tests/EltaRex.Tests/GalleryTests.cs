@@ -28,7 +28,7 @@ namespace EltaRex.Tests
         }
 
         /// Opens the gallery of the selected report "Bend" as its add-image button does.
-        static void OpenGallery(Form dialog)
+        internal static void OpenGallery(Form dialog)
         {
             ReportsSelectionBase form = (ReportsSelectionBase)dialog;
             if (form.selectedReportsGridView.Rows.Count == 0)
@@ -36,7 +36,7 @@ namespace EltaRex.Tests
             Ui.Raise(form.selectedReportsGridView, "OnCellContentClick", new DataGridViewCellEventArgs(2, 0));
         }
 
-        static void Pick(ListView list, string name)
+        internal static void Pick(ListView list, string name)
         {
             foreach (ListViewItem item in list.Items)
                 item.Selected = item.Text == name;
@@ -56,13 +56,19 @@ namespace EltaRex.Tests
             Picture(dir, "a.png", Color.Red);
             Picture(dir, "b.png", Color.Blue);
             ReportSelectionDlg dlg = new ReportSelectionDlg();
+            Image preview = null;
             Ui.Steps(
                 OpenGallery,
                 gallery => Ui.Click(gallery, "addToLibButton"),
                 file => Ui.ChooseFile(file, dir + "a.png"),
                 gallery => Ui.Click(gallery, "addToLibButton"),
                 file => Ui.ChooseFile(file, dir + "b.png"),
-                gallery => { Pick(Ui.Get<ListView>(gallery, "imageListView"), "a.png"); Ui.Click(gallery, "AddButton"); },
+                gallery =>
+                {
+                    Pick(Ui.Get<ListView>(gallery, "imageListView"), "a.png");
+                    preview = Ui.Get<PictureBox>(gallery, "preview").Image;
+                    Ui.Click(gallery, "AddButton");
+                },
                 description => Describe(description, "Cap A", "Desc A"),
                 gallery => { Pick(Ui.Get<ListView>(gallery, "imageListView"), "b.png"); Ui.Click(gallery, "AddButton"); },
                 description => Describe(description, "Cap B", "Desc B"),
@@ -92,6 +98,7 @@ namespace EltaRex.Tests
             int[] flags = dlg.ShowInputReportSelectionDlg(new int[44], "rep", dir, 0, 0);
 
             Assert.Equal(new[] { "a.png", "b.png" }, GalleryFile(dir).Select(i => i.ImageName).ToArray());
+            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)preview).GetPixel(5, 5).ToArgb());
             Assert.Equal(2, dlg.ImagesCount);
             Assert.True(File.Exists(dir + "Bend_Data_Listing.docx"));
 
