@@ -144,7 +144,7 @@ namespace EltaRex.Tests
         }
 
         [Fact]
-        public void CaptureSavedToTheGalleryUnderANewNameKeepsThatName()
+        public void ShapeMovedAndResizedInACaptureIsSavedToTheGalleryUnderItsNewName()
         {
             string dir = Ui.TempModelDir();
             DirectoryManager.ModelDirectory = dir;
@@ -162,6 +162,8 @@ namespace EltaRex.Tests
                     editor.ColorOutline = Color.Red;
                     Press(editor, "StoolStripButton");
                     Drag(editor, 5, 5, 30, 20);
+                    Drag(editor, 15, 12, 25, 22);    // moved by (10, 10)
+                    Drag(editor, 40, 30, 50, 35);    // bottom right corner pulled out
                     // Neither a second name dialog nor a save prompt on closing is expected.
                     Action<Form> refuse = f => { asked = true; if (f is SaveToGallery) f.Close(); else Ui.Answer(f, DialogResult.No); };
                     Ui.Steps(refuse, refuse);
@@ -173,7 +175,11 @@ namespace EltaRex.Tests
             Assert.False(asked);
             ImageClass saved = GalleryFile(dir).Single();
             Assert.Equal("shot.png", saved.ImageName);
-            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)saved.ImageObject).GetPixel(5, 10).ToArgb());
+            Bitmap bmp = (Bitmap)saved.ImageObject;
+            Assert.NotEqual(Color.Red.ToArgb(), bmp.GetPixel(5, 10).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(15, 25).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(50, 25).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(30, 35).ToArgb());
         }
     }
 }
