@@ -189,6 +189,17 @@ namespace EltaRex
             }
         } /* ReportsSelection_Load method */
 
+        /// <summary>
+        /// The constructor sorts the available grid while it is still empty; it is sorted again
+        /// once the Load handlers of the subclasses have filled it.
+        /// </summary>
+        protected override void OnLoad ( EventArgs e )
+        {
+            base.OnLoad ( e );
+            availableReportsGridView.Sort ( availableReportsGridView.Columns[0],
+                        ListSortDirection.Ascending );
+        } /* OnLoad method */
+
         protected void LoadStrings ()
         {
             fileNameLabel.Text = EltaRexResource.File_Name;

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
@@ -61,9 +60,6 @@ namespace EltaRex
             {
                 LoadReportsFromArray();
             }
-            // The constructor sorted the grid while it was still empty.
-            availableReportsGridView.Sort(availableReportsGridView.Columns[0],
-                        ListSortDirection.Ascending);
         }
 
         protected override void LoadCheckBoxes()

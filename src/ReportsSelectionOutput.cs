@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Data;
@@ -127,9 +126,6 @@ namespace EltaRex
             {
                 LoadReportsFromArray();
             }
-            // The constructor sorted the grid while it was still empty.
-            availableReportsGridView.Sort(availableReportsGridView.Columns[0],
-                        ListSortDirection.Ascending);
         }
         protected override void LoadReportsFromXML()
         {
