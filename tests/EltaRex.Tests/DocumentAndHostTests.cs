@@ -22,7 +22,11 @@ namespace EltaRex.Tests
                 new ImageAttributes(new Bitmap(40, 30), "First", "One"),
                 new ImageAttributes(new Bitmap(2000, 100), "Second", "Two"),
             };
-            new DocumentGenerator(dir).GenerateDocument(report);
+            DocumentGenerator generator = new DocumentGenerator(dir);
+            Report longDescription = new Report("Tee", "Tee_Data_Listing");
+            longDescription.ImageList = new List<ImageAttributes> { new ImageAttributes(new Bitmap(10, 10), "Tee", new string('x', 600)) };
+            generator.GenerateDocument(longDescription);
+            generator.GenerateDocument(report);
 
             using (WordprocessingDocument doc = WordprocessingDocument.Open(dir + "Bend_Data_Listing.docx", false))
             {
