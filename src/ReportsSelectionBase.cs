@@ -469,8 +469,9 @@ namespace EltaRex
                 foreach (DataGridViewCell selectedCell in selectedReportsGridView.SelectedCells)
                 {
                     // With whole-row selection each row contributes one cell per column. Acting
-                    // only on the name cell removes each row once.
-                    if (selectedCell.OwningColumn.Name == "ReportNameCol")
+                    // only on the name cell removes each row once. Under Mono the other cells of
+                    // a row already removed have no column left, and are passed over too.
+                    if (selectedCell.OwningColumn?.Name == "ReportNameCol")
                         RemoveFromSelectedGrid(selectedCell);
                 }
 

@@ -69,6 +69,29 @@ namespace EltaRex.Tests
         }
 
         [Fact]
+        public void RemovingOneSelectedReportReturnsItAndKeepsTheOther()
+        {
+            string dir = Ui.TempModelDir();
+            string[] available = null, selected = null;
+            Ui.Steps(f =>
+            {
+                ReportsSelectionBase form = (ReportsSelectionBase)f;
+                Add(form, "Bend", "Valve");
+                SelectRow(form.selectedReportsGridView, "Bend");
+                Ui.Click(form, "removeFromSelectedButton");
+                available = Names(form.availableReportsGridView, 0);
+                selected = Names(form.selectedReportsGridView, 1);
+                Ui.Click(form, "okButton");
+            });
+            int[] flags = new ReportSelectionDlg().ShowInputReportSelectionDlg(new int[44], "rep", dir, 0, 0);
+
+            Assert.Contains("Bend", available);
+            Assert.DoesNotContain("Valve", available);
+            Assert.Equal(new[] { "Valve" }, selected);
+            Assert.Equal(new[] { 21 }, Enumerable.Range(0, 44).Where(i => flags[i] == 1).ToArray());
+        }
+
+        [Fact]
         public void OkIsRefusedWithoutReportsAndWhenNoPointsAreHighlighted()
         {
             string dir = Ui.TempModelDir();
