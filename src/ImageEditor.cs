@@ -378,15 +378,16 @@ namespace EltaRex
 
             if (imageList != null)
             {
-                // The first gallery entry with this name is loaded. Tag records the name for later
-                // gallery saves.
+                // The first gallery entry with this name is loaded, its pixels copied into a new
+                // Bitmap as addToPictureBox does, so that a palette image can be drawn on. Tag
+                // records the name for later gallery saves.
                 if (imageList.Where(a => a.ImageName == imgName).Count() > 0)
                 {
                     ImageClass image = imageList.Where(a => a.ImageName == imgName).First();
 
                     if (image != null)
                     {
-                        pictureBox1.Image = image.ImageObject;
+                        pictureBox1.Image = new Bitmap(image.ImageObject);
                         pictureBox1.Tag = imgName;
                     }
                 }

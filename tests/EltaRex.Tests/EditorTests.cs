@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -22,14 +23,16 @@ namespace EltaRex.Tests
             Ui.Get<ToolStripItem>(editor, item).PerformClick();
         }
 
-        /// Puts a gray 100x80 picture into the model's gallery as the editor's own save does.
+        /// Puts a gray 100x80 picture with a palette (8-bit indexed, as many tools write PNGs)
+        /// into the model's gallery as the editor's own save does.
         static string GrayGallery()
         {
             string dir = Ui.TempModelDir();
             DirectoryManager.ModelDirectory = dir;
-            Bitmap gray = new Bitmap(100, 80);
-            using (Graphics g = Graphics.FromImage(gray))
-                g.Clear(Color.Gray);
+            Bitmap gray = new Bitmap(100, 80, PixelFormat.Format8bppIndexed);
+            ColorPalette palette = gray.Palette;
+            palette.Entries[0] = Color.Gray;   // every pixel is entry 0
+            gray.Palette = palette;
             new SaveToGallery(gray, "pic.png", false).saveButton_Click(null, null);
             return dir;
         }

@@ -24,6 +24,7 @@ namespace EltaRex.Tests
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             Form last = null, seen = null;
             int settled = 0;
+            bool failed = false;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -32,6 +33,18 @@ namespace EltaRex.Tests
                 // (a file dialog reading its folder) may still be going on when it shows.
                 settled = top == seen ? settled + 1 : 0;
                 seen = top;
+                if (failed)
+                {
+                    // After a failed step each form on top is closed until none is left, and a
+                    // save question that a closing form asks is answered No.
+                    if (top == null)
+                        timer.Stop();
+                    else if (settled == 4 && top.GetType().Name == "MessageBoxForm")
+                        top.BeginInvoke((Action)(() => Answer(top, DialogResult.No)));
+                    else if (settled == 4)
+                        top.BeginInvoke((Action)top.Close);
+                    return;
+                }
                 if (top == null || top == last || settled < 4 || queue.Count == 0)
                     return;
                 last = top;
@@ -47,9 +60,9 @@ namespace EltaRex.Tests
                     {
                         // A failed step closes every form, so that the test goes on to fail.
                         Console.Error.WriteLine(ex);
-                        timer.Stop();
-                        foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                            form.Close();
+                        failed = true;
+                        settled = 0;
+                        timer.Start();
                     }
                 }));
             };
