@@ -21,6 +21,8 @@ static class Host
             case "textoutput":
                 return Report(args[0], args[1], args.Length > 2 ? args[2] : "report");
             case "capture":
+                if (args.Length > 5)   // the host sets the model folder before it opens the editor
+                    DirectoryManager.ModelDirectory = args[5].EndsWith("/") ? args[5] : args[5] + "/";
                 Application.Run(new ImageEditor(new Point(int.Parse(args[1]), int.Parse(args[2])),
                     new Size(int.Parse(args[3]), int.Parse(args[4]))));
                 return 0;
@@ -35,7 +37,7 @@ static class Host
                 return 0;
         }
         Console.WriteLine("Host.exe input|output|textinput|textoutput MODELDIR [FILENAME]");
-        Console.WriteLine("Host.exe capture X Y W H | trialkey URI KEY | paths");
+        Console.WriteLine("Host.exe capture X Y W H [MODELDIR] | trialkey URI KEY | paths");
         return 2;
     }
 
