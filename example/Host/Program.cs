@@ -22,7 +22,7 @@ static class Host
                 return Report(args[0], args[1], args.Length > 2 ? args[2] : "report");
             case "capture":
                 if (args.Length > 5)   // the host sets the model folder before it opens the editor
-                    DirectoryManager.ModelDirectory = args[5].EndsWith("/") ? args[5] : args[5] + "/";
+                    DirectoryManager.ModelDirectory = ModelFolder(args[5]);
                 Application.Run(new ImageEditor(new Point(int.Parse(args[1]), int.Parse(args[2])),
                     new Size(int.Parse(args[3]), int.Parse(args[4]))));
                 return 0;
@@ -41,11 +41,16 @@ static class Host
         return 2;
     }
 
+    /// The model folder as the library takes it, ending in a separator.
+    static string ModelFolder(string dir)
+    {
+        return dir.EndsWith("/") || dir.EndsWith("\\") ? dir : dir + "/";
+    }
+
     static int Report(string mode, string modelDir, string fileName)
     {
         bool output = mode.EndsWith("output");
-        if (!modelDir.EndsWith("/") && !modelDir.EndsWith("\\"))
-            modelDir += "/";
+        modelDir = ModelFolder(modelDir);
         string flagsFile = modelDir + mode + ".flags";
         int[] reports = new int[output ? 29 : 44];
         if (output)
