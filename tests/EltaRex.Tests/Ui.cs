@@ -58,7 +58,8 @@ namespace EltaRex.Tests
                     try { step(top); }
                     catch (Exception ex)
                     {
-                        // A failed step closes every form, so that the test goes on to fail.
+                        // After a failed step the ticks above close every form, so that the
+                        // test goes on to fail.
                         Console.Error.WriteLine(ex);
                         failed = true;
                         settled = 0;
