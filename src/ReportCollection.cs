@@ -265,7 +265,7 @@ namespace EltaRex
                     tableName = "Gross_Disc_Data_Listing";
                     break;
                 case 29:
-                    tableName = "Design_PressTemp_Data_Listing";
+                    tableName = "Design_Press_Temp_Data_Listing";
                     break;
                 case 30:
                     tableName = "Center_Of_Gravity_Data_Listing";
@@ -277,7 +277,7 @@ namespace EltaRex
                     tableName = "User_SIF_Data_Listing";
                     break;
                 case 11:
-                    tableName = "Beam_Data_Listing";
+                    tableName = "Beam_Point_Data_Listing";
                     break;
                 case 21:
                     tableName = "Valve_Data_Listing";

@@ -45,9 +45,10 @@ namespace EltaRex
         {
             // Control.FromHandle returns null when the handle is not owned by a Windows Forms
             // control in this process. ShowDialog(null) then takes the active window as owner.
+            // The dialog is disposed as soon as it has closed and its result has been read.
             IntPtr hWnd = new IntPtr(GlobalFunctions_NET.GetWindowHandle());
             IWin32Window win32Window = Control.FromHandle(hWnd);
-            ReportsSelectionInput dlg = new ReportsSelectionInput(reports, filename, modeldir, rptType , sel);
+            using (ReportsSelectionInput dlg = new ReportsSelectionInput(reports, filename, modeldir, rptType , sel))
             if (dlg.ShowDialog(win32Window) == DialogResult.OK)
             {
                 // ImagesCount changes only when the user confirms. After a cancel it keeps the
@@ -74,7 +75,7 @@ namespace EltaRex
         {
             IntPtr hWnd = new IntPtr(GlobalFunctions_NET.GetWindowHandle());
             IWin32Window win32Window = Control.FromHandle(hWnd);
-            ReportsSelectionOutput dlg = new ReportsSelectionOutput(reports, filename, modeldir, reptitle, checkBoxes, rptType, sel);
+            using (ReportsSelectionOutput dlg = new ReportsSelectionOutput(reports, filename, modeldir, reptitle, checkBoxes, rptType, sel))
             if (dlg.ShowDialog(win32Window) == DialogResult.OK)
             {
                 m_imagesCount = dlg.ImagesCount;
@@ -97,7 +98,7 @@ namespace EltaRex
         {
             IntPtr hWnd = new IntPtr(GlobalFunctions_NET.GetWindowHandle());
             IWin32Window win32Window = Control.FromHandle(hWnd);
-            TextReportsSelectionInput dlg = new TextReportsSelectionInput(reports, filename, modeldir, rptType , sel);
+            using (TextReportsSelectionInput dlg = new TextReportsSelectionInput(reports, filename, modeldir, rptType , sel))
             // Unlike the graphic dialogs, the text dialogs leave ImagesCount unchanged.
             if (dlg.ShowDialog(win32Window) == DialogResult.OK)
                 return ReportsSelectionBase.arrReports;
@@ -118,7 +119,7 @@ namespace EltaRex
         {
             IntPtr hWnd = new IntPtr(GlobalFunctions_NET.GetWindowHandle());
             IWin32Window win32Window = Control.FromHandle(hWnd);
-            TextReportsSelectionOutput dlg = new TextReportsSelectionOutput(reports, filename, modeldir, reptitle, checkBoxes, rptType, sel);
+            using (TextReportsSelectionOutput dlg = new TextReportsSelectionOutput(reports, filename, modeldir, reptitle, checkBoxes, rptType, sel))
             if (dlg.ShowDialog(win32Window) == DialogResult.OK)
                 return ReportsSelectionBase.arrReports;
             else

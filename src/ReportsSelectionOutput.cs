@@ -142,10 +142,16 @@ namespace EltaRex
                         if (ReportsSelectionBase.ReportObjectsList[i].TableName != "")
                         {
                             // For the two-variant indices only 3 or 4 mean selected. A 1 there
-                            // means the first variant is available, not selected.
+                            // means the first variant is available, not selected. A saved entry
+                            // gets a row only when it is the variant selected: 3 the first, 4 the
+                            // second. The array pass adds that variant when the file names the other.
                             if (ReportsSelectionBase.ReportObjectsList[i].ReportIndex == 4 || ReportsSelectionBase.ReportObjectsList[i].ReportIndex == 11)
                             {
-                                if (ReportsSelectionBase.arrReports[ReportsSelectionBase.ReportObjectsList[i].ReportIndex] == 3 || ReportsSelectionBase.arrReports[ReportsSelectionBase.ReportObjectsList[i].ReportIndex] == 4)
+                                string[] variants = ReportsSelectionBase.ReportObjectsList[i].ReportIndex == 4
+                                    ? new[] { EltaRexResource.Stress_Summary, EltaRexResource.Code_Compliance }
+                                    : new[] { EltaRexResource.Pre_Verification_Stress, EltaRexResource.General_Stress };
+                                if ((ReportsSelectionBase.arrReports[ReportsSelectionBase.ReportObjectsList[i].ReportIndex] == 3 || ReportsSelectionBase.arrReports[ReportsSelectionBase.ReportObjectsList[i].ReportIndex] == 4)
+                                    && ReportsSelectionBase.ReportObjectsList[i].ReportName == variants[ReportsSelectionBase.arrReports[ReportsSelectionBase.ReportObjectsList[i].ReportIndex] - 3])
                                 {
                                     this.selectedReportsGridView.Rows.Add();
                                     LoadRowFromXML(ReportsSelectionBase.ReportObjectsList[i]);

@@ -535,46 +535,41 @@ namespace EltaRex
 
             // Each menu item opens a hidden TransparentDialog modally. Its number is passed
             // unchanged to GlobalFunctions_NET.ShowFilterDialog to pick the filter dialog.
-            TransparentDialog td = new TransparentDialog(5);
-
-            td.ShowDialog();
+            using (TransparentDialog td = new TransparentDialog(5))
+                td.ShowDialog();
         }
 
         private void DispToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TransparentDialog td = new TransparentDialog(1);
-
-            td.ShowDialog();
+            using (TransparentDialog td = new TransparentDialog(1))
+                td.ShowDialog();
 
         }
 
         private void anchorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TransparentDialog td = new TransparentDialog(3);
-
-            td.ShowDialog();
+            using (TransparentDialog td = new TransparentDialog(3))
+                td.ShowDialog();
 
         }
 
         private void supportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TransparentDialog td = new TransparentDialog(2);
-
-            td.ShowDialog();
+            using (TransparentDialog td = new TransparentDialog(2))
+                td.ShowDialog();
         }
 
         private void forceAndMomentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TransparentDialog td = new TransparentDialog(4);
-
-            td.ShowDialog();
+            using (TransparentDialog td = new TransparentDialog(4))
+                td.ShowDialog();
 
         }
 
         private void saveDefaultFilterToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TransparentDialog td = new TransparentDialog(8);
-            td.ShowDialog();
+            using (TransparentDialog td = new TransparentDialog(8))
+                td.ShowDialog();
         }
 
 

@@ -114,6 +114,15 @@ namespace EltaRex.Tests
             Assert.True(stayedOpen);
         }
 
+        [Fact]
+        public void EachListedInputTableNameIsTheOneInItsReportEntry()
+        {
+            Report[] reports = ReportCollection.GetInputReportArray(44);
+            for (int i = 0; i < 44; i++)
+                if (ReportCollection.GetTableName_Input(i) != "")
+                    Assert.Equal(reports[i].TableName, ReportCollection.GetTableName_Input(i));
+        }
+
         static void PressF1(Form form)
         {
             Message msg = new Message();

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -36,13 +37,21 @@ namespace EltaRex.Tests
             result[4] = 3;
             result[11] = 4;
             string[] restored = null;
-            Ui.Steps(f =>
+            Action<Form> showSelected = f =>
             {
                 restored = Names(((ReportsSelectionBase)f).selectedReportsGridView, 1);
                 Ui.Click(f, "cancelButton");
-            });
+            };
+            Ui.Steps(showSelected);
             Assert.Null(dlg.ShowOutputReportSelectionDlg(result, "out", dir, new[] { "", "" }, new int[4], 1, 0));
             Assert.Equal(new[] { "Displacement", "Stress Summary", "General Stress" }, restored);
+
+            // With the other variant of slot 4 selected, the saved one is not listed beside it.
+            result[4] = 4;
+            result[11] = 4;   // the load above wrote 1 into both slots
+            Ui.Steps(showSelected);
+            dlg.ShowOutputReportSelectionDlg(result, "out", dir, new[] { "", "" }, new int[4], 1, 0);
+            Assert.Equal(new[] { "Displacement", "General Stress", "Code Compliance" }, restored);
         }
 
         [Fact]
