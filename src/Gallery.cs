@@ -14,8 +14,8 @@ namespace EltaRex{
 	public class Gallery:Form
 	{
 		/// <summary>
-		/// This field is static, so every Gallery instance shares it. It is replaced only when a
-		/// non-null report is passed in.
+		/// This field is static, so every Gallery instance shares it. A gallery opened without a
+		/// report gets a new one, so OK never hands images to a report of an earlier gallery.
 		/// </summary>
 		public static Report reportObject = null;
 		private FolderBrowserDialog folderBrowser;
@@ -57,6 +57,7 @@ namespace EltaRex{
         public Gallery()
 		{
 			InitializeComponent();
+			reportObject = new Report();
         }
 
         public Gallery(Report rep,string imlfile)
@@ -95,6 +96,8 @@ namespace EltaRex{
 					}
                 }
 			}
+			else
+				reportObject = new Report();
 		}
 
 		private void Gallery_Load(object sender, EventArgs e)
@@ -157,6 +160,8 @@ namespace EltaRex{
 						{
 							preview.SizeMode = PictureBoxSizeMode.CenterImage;
 						}
+						// The copy shown before is released, as only the preview holds it.
+						preview.Image?.Dispose();
 						preview.Image = img;
 						preview.Update();
 						preview.Refresh();
@@ -260,7 +265,7 @@ namespace EltaRex{
 				{
 					string imageName = item.Text.ToString();
                     ImageAttributes imageAttributes = new ImageAttributes(imageName, (Image)item.Tag);
-                    ImageDescription fd = new ImageDescription(imageAttributes);
+                    using (ImageDescription fd = new ImageDescription(imageAttributes))
                     // Each selected image gets its own description dialog; cancelling one skips
                     // only that image.
                     if (fd.ShowDialog() == DialogResult.OK)
@@ -356,23 +361,24 @@ namespace EltaRex{
 			{
 				if (imageListView.SelectedItems.Count > 0)
 				{ 
-					new ImageEditor(imageListView.SelectedItems[0].Text).ShowDialog();
+					using (ImageEditor editor = new ImageEditor(imageListView.SelectedItems[0].Text))
+						editor.ShowDialog();
 					preview.Image = null;
 					// The gallery is rebuilt from the IML file after the editor closes. If the
-					// file is missing or cannot be read, the list stays empty and the error is
-					// swallowed.
+					// file is missing or cannot be read, the rows are rebuilt from the images
+					// held before, so they stay in step with ModelImageList.
 					imageListView.Items.Clear();
 					try
 					{
 						if (File.Exists(DirectoryManager.ImlFilePath))
 						{
 							ReportsSelectionBase.ModelImageList = new ImlInterpreter(DirectoryManager.ImlFilePath).ReadFile();
-							LoadImagesFromIML();
 						}
 					}
 					catch (Exception)
 					{
 					}	
+					LoadImagesFromIML();
 				}
 			}
 				
@@ -390,8 +396,9 @@ namespace EltaRex{
             {
 				var selectedListViewItem = SelectedImagesListView.SelectedItems[0];
 				ImageAttributes imageAttributes = new ImageAttributes((Image)selectedListViewItem.Tag, selectedListViewItem.SubItems[1].Text, selectedListViewItem.SubItems[2].Text);
-				imageAttributes.ImageName = selectedListViewItem.Text;
-				ImageDescription fd = new ImageDescription(imageAttributes);
+				// The name comes from the entry, as a row of an image no longer in the library has no text.
+				imageAttributes.ImageName = imageList[selectedListViewItem.Index].ImageName;
+				using (ImageDescription fd = new ImageDescription(imageAttributes))
                 if (fd.ShowDialog() == DialogResult.OK)
                 {
 					imageAttributes.Caption = fd.CaptionTextBox.Text;
@@ -458,6 +465,8 @@ namespace EltaRex{
         {
 			if (openImageDialog.ShowDialog() == DialogResult.OK)
             {
+				if (ReportsSelectionBase.ModelImageList == null)
+					ReportsSelectionBase.ModelImageList = new List<ImageClass>();
 				int imageCountBeforeAdd = ReportsSelectionBase.ModelImageList.Count();
 				string[] imageFiles = openImageDialog.FileNames;
 				int newImageAdded = imageFiles.Count();

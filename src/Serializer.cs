@@ -1,5 +1,10 @@
 using AP_NET;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace EltaRex
@@ -31,9 +36,11 @@ namespace EltaRex
 
             try
             {
-                openFileStream = File.Open(filename, FileMode.OpenOrCreate);
+                openFileStream = File.Open(filename, FileMode.Open);
                 ObjectToSerialize objectToSerialize;
                 BinaryFormatter bFormatter = new BinaryFormatter();
+                // Only the types that SerializeObject writes may be created while the file is read.
+                bFormatter.Binder = new ImageListBinder();
                 objectToSerialize = (ObjectToSerialize)bFormatter.Deserialize(openFileStream);
                 openFileStream.Close();
                 return objectToSerialize;
@@ -46,7 +53,23 @@ namespace EltaRex
             }
         }
 
+        /// <summary>
+        /// Resolves the types of a saved image list and refuses any other type the file names,
+        /// before it is created.
+        /// </summary>
+        private class ImageListBinder : SerializationBinder
+        {
+            private static readonly Type[] imageListTypes = { typeof(ObjectToSerialize), typeof(List<ImageClass>), typeof(ImageClass), typeof(Bitmap) };
 
-
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in imageListTypes)
+                {
+                    if (type.FullName == typeName && type.Assembly.GetName().Name == new AssemblyName(assemblyName).Name)
+                        return type;
+                }
+                throw new SerializationException("Not a type of an image list: " + typeName);
+            }
+        }
     }
 }

@@ -56,7 +56,7 @@ namespace EltaRex.Tests
             Picture(dir, "a.png", Color.Red);
             Picture(dir, "b.png", Color.Blue);
             ReportSelectionDlg dlg = new ReportSelectionDlg();
-            Image preview = null;
+            Color preview = Color.Empty;
             Ui.Steps(
                 OpenGallery,
                 gallery => Ui.Click(gallery, "addToLibButton"),
@@ -66,7 +66,7 @@ namespace EltaRex.Tests
                 gallery =>
                 {
                     Pick(Ui.Get<ListView>(gallery, "imageListView"), "a.png");
-                    preview = Ui.Get<PictureBox>(gallery, "preview").Image;
+                    preview = ((Bitmap)Ui.Get<PictureBox>(gallery, "preview").Image).GetPixel(5, 5);
                     Ui.Click(gallery, "AddButton");
                 },
                 description => Describe(description, "Cap A", "Desc A"),
@@ -98,7 +98,7 @@ namespace EltaRex.Tests
             int[] flags = dlg.ShowInputReportSelectionDlg(new int[44], "rep", dir, 0, 0);
 
             Assert.Equal(new[] { "a.png", "b.png" }, GalleryFile(dir).Select(i => i.ImageName).ToArray());
-            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)preview).GetPixel(5, 5).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), preview.ToArgb());
             Assert.Equal(2, dlg.ImagesCount);
             Assert.True(File.Exists(dir + "Bend_Data_Listing.docx"));
 
@@ -155,6 +155,30 @@ namespace EltaRex.Tests
             Assert.Equal(new[] { "a.png", "b.png" }, afterNo);
             Assert.Equal(0, reportImages);
             Assert.Empty(GalleryFile(dir));
+        }
+
+        [Fact]
+        public void AGalleryWithoutAReportOrAnImageListKeepsEarlierImagesAndAddsToTheLibrary()
+        {
+            // OK in a gallery opened without a report leaves the report of an earlier one alone.
+            Report earlier = new Report("Bend", "Bend_Data_Listing");
+            earlier.ImageList = new List<ImageAttributes> { new ImageAttributes("a.png", new Bitmap(4, 4)) };
+            new Gallery(earlier, null).Dispose();
+            Ui.Steps(gallery => Ui.Click(gallery, "OkButton"));
+            new Gallery(null, null).ShowDialog();
+            Assert.Single(earlier.ImageList);
+
+            // A library file that holds no image list: Add to Gallery starts one.
+            string dir = Ui.TempModelDir();
+            new Serializer().SerializeObject(dir + "Model.iml", new ObjectToSerialize());
+            Ui.Steps(
+                OpenGallery,
+                gallery => Ui.Click(gallery, "addToLibButton"),
+                file => Ui.ChooseFile(file, Picture(dir, "a.png", Color.Red)),
+                gallery => Ui.Click(gallery, "cancelButton"),
+                dialog => Ui.Click(dialog, "cancelButton"));
+            new ReportSelectionDlg().ShowInputReportSelectionDlg(new int[44], "rep", dir, 0, 0);
+            Assert.Equal(new[] { "a.png" }, GalleryFile(dir).Select(i => i.ImageName).ToArray());
         }
     }
 }
