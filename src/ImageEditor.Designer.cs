@@ -103,7 +103,7 @@ namespace EltaRex
             // 
             // saveImageDialog
             // 
-            this.saveImageDialog.InitialDirectory = " @\"C:\\\"";
+            this.saveImageDialog.InitialDirectory = "C:\\";
             this.saveImageDialog.FileOk += new System.ComponentModel.CancelEventHandler(this.saveImageDialog_FileOk);
             // 
             // MainmenuStrip

@@ -191,6 +191,7 @@ namespace EltaRex
             Graphics graphics = Graphics.FromImage(printscreen as Image);
 
             graphics.CopyFromScreen(location, new Point(0, 0), printscreen.Size);
+            graphics.Dispose();
             pictureBox1.Image = printscreen;
         }
 
@@ -317,10 +318,10 @@ namespace EltaRex
             {
                 try
                 {
-                    // The actions are baked into the bitmap first; Image.Save writes only the
-                    // bitmap.
-                    RedrawImage();
-                    pictureBox1.Image.Save(saveLocation);
+                    // The actions are baked into a copy of the bitmap, which is written in the
+                    // format that the file's extension names.
+                    using (Bitmap baked = RedrawImage())
+                        baked.Save(saveLocation, GetImageFormat(saveLocation));
                     dirtyFlagD = false;
                 }
                 catch(Exception)
@@ -366,9 +367,9 @@ namespace EltaRex
         }
         private void saveImageDialog_FileOk(object sender, CancelEventArgs e)
         {
-            // Bakes the actions in as soon as the user confirms a file name, before
-            // saveAsToolStripMenuItem_Click calls Save.
-            RedrawImage();
+            // Ends any text editing as soon as the user confirms a file name.
+            // saveAsToolStripMenuItem_Click then saves a copy that RedrawImage bakes anew.
+            RedrawImage().Dispose();
         }
         #endregion
 
@@ -396,7 +397,7 @@ namespace EltaRex
 
         private void copy_save()
         {
-            // The clipboard receives the bitmap with all actions baked in.
+            // The clipboard receives a copy of the bitmap with all actions baked in.
             Clipboard.SetImage(RedrawImage());
         }
         private void CopytoolStripButton_Click(object sender, EventArgs e)
@@ -493,7 +494,7 @@ namespace EltaRex
                 {
                     for (int dr = 0; dr < LinePoints.Count(); dr++)
                     {
-                        if (dr >= 1 && dr < LinePoints.Count - 1)
+                        if (dr < LinePoints.Count - 1)
                             g.DrawLine(DrawingPen, LinePoints[dr], LinePoints[dr + 1]);
                     }
                 }
@@ -680,11 +681,11 @@ namespace EltaRex
                 Rectangle r11 = new Rectangle(r1.X + 5, r1.Y + 5, r1.Width + 10, r1.Height + 10);
                 Rectangle r22 = new Rectangle(r2.X + 5, r2.Y + 5, r2.Width + 10, r2.Height + 10);
                 // This is the cross product of P1→P2 and P1→click, done in int arithmetic, so
-                // comparing it with 0.0000001 passes for zero or any negative value. That means
-                // the click lies on the line or on one side of it. Example: P1=(0,0), P2=(10,0);
-                // click (5,-3) gives 10*-3 - 5*0 = -30 and passes, while click (5,3) gives 30 and
-                // goes to deselect.
-                if (((P2.X - P1.X) * (me.Y - P1.Y)) - (me.X - P1.X) * (P2.Y - P1.Y) < 0.0000001 || r1.Contains(coordinates) || r2.Contains(coordinates))
+                // its absolute value is below 0.0000001 only when it is zero, that is when the
+                // click lies on the line. Example: P1=(0,0), P2=(10,0); click (5,0) gives 0 and
+                // passes, while click (5,-3) gives -30 and click (5,3) gives 30, and both go to
+                // deselect.
+                if (Math.Abs(((P2.X - P1.X) * (me.Y - P1.Y)) - (me.X - P1.X) * (P2.Y - P1.Y)) < 0.0000001 || r1.Contains(coordinates) || r2.Contains(coordinates))
                 {
                     pictureBox1.Cursor = Cursors.SizeAll;
                     mMove = true;
@@ -732,6 +733,7 @@ namespace EltaRex
             pictureBox1.Controls.Add(txtBox);
             txtBox.Focus();
             txtBox.Hide();
+            txtBox.Dispose();
             pictureBox1.MouseClick -= new MouseEventHandler(TextBox_Click);
             pictureBox1.Cursor = Cursors.Default;
             TexttoolStrip.Visible = false;
@@ -831,9 +833,10 @@ namespace EltaRex
                         if (os.FillOutline == true)
                         {
                             // The last entry is the outline of a fill-with-outline pair. Its fill
-                            // at Count-2 is removed, and the outline keeps its place and gets a
-                            // fresh pen.
+                            // at Count-2 is removed, and the outline keeps its place, no longer
+                            // as half of a pair, and gets a fresh pen.
                             ActionList.RemoveAt(ActionList.Count - 2);
+                            os.FillOutline = false;
                             Outline_Change();
 
                         }
@@ -909,9 +912,12 @@ namespace EltaRex
             if (!rect.IsEmpty)
             {
 
-                // The selected shape's last entry is replaced by a fill and outline pair in the
-                // usual fill-first order.
-                ActionList.RemoveAt(ActionList.Count - 1);
+                // The selected shape's entry, or both entries of a shape that already is a fill and
+                // outline pair, are replaced by a fill and outline pair in the usual fill-first order.
+                if (((Shapes)ActionList.Last()).FillOutline)
+                    ActionList.RemoveRange(ActionList.Count - 2, 2);
+                else
+                    ActionList.RemoveAt(ActionList.Count - 1);
                 if (RecChoosen)
                 {
                     paintItemObj = new OutlinedShapes(OutlinePen, rect, "rectangle", true);
@@ -1042,6 +1048,7 @@ namespace EltaRex
             pictureBox1.Controls.Add(txtBox);
             txtBox.Focus();
             txtBox.Hide();
+            txtBox.Dispose();
             l_drawing();
         }
         private void LFtoolStripButton_Click(object sender, EventArgs e)
@@ -1252,7 +1259,7 @@ namespace EltaRex
                     ns = "end";
                     pictureBox1.Cursor = Cursors.SizeWE;
                 }
-                else if (((P2.X - P1.X) * (p.Y - P1.Y)) - (p.X - P1.X) * (P2.Y - P1.Y) < 0.0000001)
+                else if (Math.Abs(((P2.X - P1.X) * (p.Y - P1.Y)) - (p.X - P1.X) * (P2.Y - P1.Y)) < 0.0000001)
                 {
                     pictureBox1.Cursor = Cursors.SizeAll;
 
@@ -1488,9 +1495,9 @@ namespace EltaRex
             }
             if (LineChoosen)
             {
-                // Same cross-product side test as in pictureBox1_Click. When it passes, the whole
-                // line is dragged by the mouse deltas in Shape_MouseMove.
-                if (((P2.X - P1.X) * (e.Y - P1.Y)) - (e.X - P1.X) * (P2.Y - P1.Y) < 0.0000001)
+                // Same cross-product test as in pictureBox1_Click. When it passes, the whole line
+                // is dragged by the mouse deltas in Shape_MouseMove.
+                if (Math.Abs(((P2.X - P1.X) * (e.Y - P1.Y)) - (e.X - P1.X) * (P2.Y - P1.Y)) < 0.0000001)
                 {
                     pictureBox1.Cursor = Cursors.SizeAll;
                     mMove = true;
@@ -1523,6 +1530,7 @@ namespace EltaRex
             pictureBox1.Controls.Add(txtBox);
             txtBox.Focus();
             txtBox.Hide();
+            txtBox.Dispose();
 
             if (ActionList.Count != 0)
             {
@@ -1766,11 +1774,12 @@ namespace EltaRex
         /// <summary>
         /// The text is expected to be the last action: choosing from a combo box takes focus from
         /// NewTextBox, whose Leave handler added it. That action is removed and the box is rebuilt
-        /// at the same place with the new font so the text stays editable.
+        /// at the same place with the new font so the text stays editable. When the last action
+        /// is no text, as before any text is placed, nothing is removed.
         /// </summary>
         private void Size_Font_Changed()
         {
-            if (ActionList.Count > 0)
+            if (ActionList.Count > 0 && ActionList.Last() is StringDrawing)
             {
                 Point p = NewTextBox.Location;
                 ActionList.RemoveAt(ActionList.Count - 1);
@@ -1939,6 +1948,8 @@ namespace EltaRex
             txtBox.Focus();
             txtBox.Hide();
             this.ActiveControl = null;
+            // The box has done its part, so it is taken off the picture box and released.
+            txtBox.Dispose();
             this.pictureBox1.MouseDown -= new System.Windows.Forms.MouseEventHandler(this.Shape_MouseDown);
             this.pictureBox1.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.Shape_MouseMove);
             this.pictureBox1.MouseUp -= new System.Windows.Forms.MouseEventHandler(this.Shape_MouseUp);
@@ -1966,14 +1977,18 @@ namespace EltaRex
             DeselecttoolStripButton_Click(null, null);
             saveImageDialog.Filter = "jpeg image (.jpeg)|*.jpeg|jpg image (.jpg)|*.jpg|bitmap image (.bmp)|*.bmp|gif image (.gif)|*.gif|png image (.png)|*.png";
             saveImageDialog.Title = "Save an Image File";
-            saveImageDialog.ShowDialog();
+            DialogResult result = saveImageDialog.ShowDialog();
 
             try
             {
-                if (saveImageDialog.FileName != "")
+                // Nothing is written when the dialog is cancelled, even though FileName still
+                // holds the name of an earlier save. The dialog adds the chosen type's extension
+                // to a name without one, and the extension gives the format.
+                if (result == DialogResult.OK && saveImageDialog.FileName != "")
                 {
                     saveImageDialog.Dispose();
-                    pictureBox1.Image.Save(saveImageDialog.FileName);
+                    using (Bitmap baked = RedrawImage())
+                        baked.Save(saveImageDialog.FileName, GetImageFormat(saveImageDialog.FileName));
                     dirtyFlagD = false;
                     saveLocation = saveImageDialog.FileName;
                 }
@@ -1985,6 +2000,23 @@ namespace EltaRex
         }
 
         /// <summary>
+        /// The format that a file name's extension names, and PNG for any other.
+        /// </summary>
+        /// <param name="path">Path of the image file.</param>
+        /// <returns>Format to save the file in.</returns>
+        private static ImageFormat GetImageFormat(string path)
+        {
+            string extension = Path.GetExtension(path).ToLowerInvariant();
+            if (extension == ".jpeg" || extension == ".jpg")
+                return ImageFormat.Jpeg;
+            if (extension == ".bmp")
+                return ImageFormat.Bmp;
+            if (extension == ".gif")
+                return ImageFormat.Gif;
+            return ImageFormat.Png;
+        }
+
+        /// <summary>
         /// Method to redraw image after making all changes from Action List
         /// </summary>
         /// <returns>Redrawn Bitmap</returns>
@@ -1993,9 +2025,9 @@ namespace EltaRex
             // Ends any selection or text editing first, so pending text is in ActionList before it
             // is drawn.
             DeselecttoolStripButton_Click(null, null);
-            // Actions are drawn straight into the displayed bitmap. ActionList is not cleared, so
-            // Paint keeps drawing those items over the bitmap as well.
-            Bitmap bmp = (Bitmap)pictureBox1.Image;
+            // Actions are drawn into a copy of the displayed bitmap, which stays as it is: Paint
+            // keeps drawing ActionList over it, and undo can still take an action out.
+            Bitmap bmp = new Bitmap(pictureBox1.Image);
             Graphics g = Graphics.FromImage(bmp);
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.CompositingQuality = CompositingQuality.HighQuality;
@@ -2004,7 +2036,6 @@ namespace EltaRex
             {
                 obj.Draw(g);
             }
-            pictureBox1.Image = (System.Drawing.Image)bmp;
             g.Dispose();
             return bmp;
         }
@@ -2027,7 +2058,7 @@ namespace EltaRex
                 dialogFlag = ImageName == imgName ? false : true;
             }
 
-            // RedrawImage bakes all actions into the bitmap before it is handed to the gallery.
+            // RedrawImage bakes all actions into a copy of the bitmap, which is handed to the gallery.
             SaveToGallery sg = new SaveToGallery(RedrawImage(), imgName, dialogFlag);
 
             if (dialogFlag)
@@ -2135,6 +2166,10 @@ namespace EltaRex
                             && !galleryFlag)
                         {                                 //dirtyFlagD == true indicates the image is changed after after saved to disk.
                             save_image();                 //save changes to disk
+                            // A cancelled or failed save leaves the image changed, so the caller
+                            // stops as after Cancel and the edits are kept.
+                            if (dirtyFlagD)
+                                dr = DialogResult.Cancel;
                         }
                         else if (galleryFlag && dirtyFlagG)
                         {

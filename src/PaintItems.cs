@@ -106,8 +106,9 @@ namespace EltaRex
         }
 
         /// <summary>
-        /// Adds to the existing points. It keeps the first point and then every fifth one, so 12
-        /// input points store indices 0, 0, 5 and 10. An empty list throws at ElementAt(0).
+        /// Adds to the existing points. It keeps the first point, every fifth one and the last,
+        /// so 12 input points store indices 0, 0, 5, 10 and 11. An empty list throws at
+        /// ElementAt(0).
         /// </summary>
         public void CopyPoints(List<Point> lp)
         {
@@ -115,6 +116,10 @@ namespace EltaRex
             for (int i = 0; i < lp.Count; i += 5)
             {
                 LinePointList.Add(lp[i]);
+            }
+            if ((lp.Count - 1) % 5 != 0)
+            {
+                LinePointList.Add(lp[lp.Count - 1]);
             }
         }
 

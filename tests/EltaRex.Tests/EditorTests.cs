@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static EltaRex.Tests.GalleryTests;
@@ -16,6 +18,15 @@ namespace EltaRex.Tests
             Ui.Raise(picture, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
             Ui.Raise(picture, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
             Ui.Raise(picture, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
+        }
+
+        /// Holds the left button down as the window system sees it (Mono's X11 driver keeps it in
+        /// a static field), for the tools that ask Control.MouseButtons while the mouse moves.
+        static void HoldLeft(bool held)
+        {
+            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                .GetField("MouseState", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, held ? MouseButtons.Left : MouseButtons.None);
         }
 
         static void Press(Form editor, string item)
@@ -92,9 +103,96 @@ namespace EltaRex.Tests
                 {
                     Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(10, 25).ToArgb());
                     Assert.Equal(Color.Gray.ToArgb(), bmp.GetPixel(30, 25).ToArgb());
+                    // Half of the white over gray, once: the gallery save before the file's did
+                    // not bake the ellipse into the picture a second time.
                     Color ellipse = bmp.GetPixel(75, 25);
-                    Assert.InRange(ellipse.R, Color.Gray.R + 40, 230);
+                    Assert.InRange(ellipse.R, 185, 198);
                 }
+        }
+
+        [Fact]
+        public void StyleAndTextChoicesKeepTheShapesAndALineOrStrokeIsDrawnWhereTheMouseWent()
+        {
+            string dir = GrayGallery();
+            Ui.Steps(
+                form =>
+                {
+                    ImageEditor editor = (ImageEditor)form;
+                    editor.ColorOutline = Color.Red;
+                    Press(editor, "StoolStripButton");
+                    Drag(editor, 5, 5, 25, 20);                       // red outlined rectangle
+                    Press(editor, "TexttoolStripButton");
+                    Ui.Get<ToolStripComboBox>(editor, "SizetoolStripComboBox").SelectedIndex = 3;   // before any text
+                    Press(editor, "StoolStripButton");
+                    Press(editor, "drawFilledShapeWithOutlineToolStripMenuItem");
+                    Drag(editor, 30, 5, 55, 20);                      // white fill with red outline
+                    Press(editor, "drawFilledShapeWithOutlineToolStripMenuItem");   // chosen again
+                    Press(editor, "UndotoolStripButton");             // takes the whole shape away
+                    Press(editor, "StoolStripButton");
+                    Drag(editor, 60, 5, 90, 20);                      // another white fill with red outline
+                    Press(editor, "drawShapeOutlineToolStripMenuItem");
+                    Drag(editor, 75, 12, 75, 22);                     // the outline left, moved down
+                    HoldLeft(true);
+                    Press(editor, "lineToolStripMenuItem");
+                    Drag(editor, 10, 60, 90, 60);                     // black line
+                    Drag(editor, 50, 20, 50, 30);                     // pressed far above the line
+                    Press(editor, "freeHandToolStripMenuItem");
+                    PictureBox picture = Ui.Get<PictureBox>(editor, "pictureBox1");
+                    foreach (var (method, x) in new[] { ("OnMouseDown", 10), ("OnMouseMove", 20), ("OnMouseMove", 30), ("OnMouseUp", 30) })
+                        Ui.Raise(picture, method, new MouseEventArgs(MouseButtons.Left, 1, x, 75, 0));
+                    HoldLeft(false);
+                    Press(editor, "saveAsToolStripMenuItem");
+                },
+                file => Ui.ChooseFile(file, dir + "shapes.png"),
+                form => form.Close(),
+                box => Ui.Answer(box, DialogResult.No));
+            new ImageEditor("pic.png").ShowDialog();
+
+            using (Bitmap bmp = new Bitmap(dir + "shapes.png"))
+            {
+                Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(5, 12).ToArgb());
+                Assert.Equal(Color.Gray.ToArgb(), bmp.GetPixel(42, 12).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(60, 25).ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(70, 60).ToArgb());
+                Assert.Equal(Color.Gray.ToArgb(), bmp.GetPixel(70, 70).ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(25, 75).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void SaveAsWritesTheTypeNamedOnlyWhenConfirmedAndACancelledSaveKeepsTheEditorOpen()
+        {
+            string dir = Ui.TempModelDir();
+            byte[] first = null, afterCancel = null;
+            Ui.Steps(
+                form => { Press(form, "StoolStripButton"); Drag(form, 5, 5, 30, 20); Press(form, "saveAsToolStripMenuItem"); },
+                file => Ui.ChooseFile(file, dir + "shot.bmp"),
+                form =>
+                {
+                    first = File.ReadAllBytes(dir + "shot.bmp");
+                    ((ImageEditor)form).ColorOutline = Color.Red;
+                    Press(form, "StoolStripButton");
+                    Drag(form, 35, 5, 55, 30);
+                    Press(form, "saveAsToolStripMenuItem");
+                },
+                file => Ui.Get<Button>(Ui.Get<object>(file, "owner"), "cancelButton").PerformClick(),
+                form => { afterCancel = File.ReadAllBytes(dir + "shot.bmp"); form.Close(); },
+                box => Ui.Answer(box, DialogResult.No));
+            new ImageEditor(new Point(0, 0), new Size(60, 40)).ShowDialog();
+
+            Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(first, 0, 2));
+            Assert.Equal(first, afterCancel);
+
+            // Never saved: Yes to the question, then Cancel in Save As, and the editor stays.
+            bool stayed = false;
+            Ui.Steps(
+                form => form.Close(),
+                box => Ui.Answer(box, DialogResult.Yes),
+                file => Ui.Get<Button>(Ui.Get<object>(file, "owner"), "cancelButton").PerformClick(),
+                form => { stayed = true; form.Close(); },
+                box => Ui.Answer(box, DialogResult.No));
+            new ImageEditor(new Point(0, 0), new Size(60, 40)).ShowDialog();
+            Assert.True(stayed);
         }
 
         [Fact]
@@ -132,7 +230,7 @@ namespace EltaRex.Tests
                     copied = Clipboard.ContainsImage();   // Mono's clipboard gives no image back
                     Press(form, "openToolStripButton");
                 },
-                box => Ui.Answer(box, DialogResult.No),    // the copy baked the shapes in again
+                box => Ui.Answer(box, DialogResult.No),    // the copy ended the selection, which marks a change
                 file => Ui.ChooseFile(file, Picture(dir, "red.png", Color.Red)),
                 form => { opened = Ui.Get<PictureBox>(form, "pictureBox1").Image; form.Close(); },
                 box => Ui.Answer(box, DialogResult.No));
