@@ -680,12 +680,10 @@ namespace EltaRex
             {
                 Rectangle r11 = new Rectangle(r1.X + 5, r1.Y + 5, r1.Width + 10, r1.Height + 10);
                 Rectangle r22 = new Rectangle(r2.X + 5, r2.Y + 5, r2.Width + 10, r2.Height + 10);
-                // This is the cross product of P1→P2 and P1→click, done in int arithmetic, so
-                // its absolute value is below 0.0000001 only when it is zero, that is when the
-                // click lies on the line. Example: P1=(0,0), P2=(10,0); click (5,0) gives 0 and
-                // passes, while click (5,-3) gives -30 and click (5,3) gives 30, and both go to
-                // deselect.
-                if (Math.Abs(((P2.X - P1.X) * (me.Y - P1.Y)) - (me.X - P1.X) * (P2.Y - P1.Y)) < 0.0000001 || r1.Contains(coordinates) || r2.Contains(coordinates))
+                // A click on the line, or on one of its end nodes, keeps it selected. Example:
+                // P1=(0,0), P2=(10,0); click (5,3) is 3 pixels off and passes, while click (5,-30)
+                // and click (5,30) go to deselect.
+                if (IsOnLine(coordinates) || r1.Contains(coordinates) || r2.Contains(coordinates))
                 {
                     pictureBox1.Cursor = Cursors.SizeAll;
                     mMove = true;
@@ -704,6 +702,18 @@ namespace EltaRex
                     deselect();
                 }
             }
+        }
+        ///<summary>
+        /// Whether a point lies on the selected line, up to 4 pixels off it as its end nodes
+        /// reach. The cross product of P1→P2 and P1→point is that distance times the line's
+        /// length, with a sign for the side, so its absolute value is compared.
+        ///</summary>
+        ///<param name="point">Point on the picture.</param>
+        ///<returns>True when the point is on the line.</returns>
+        private bool IsOnLine(Point point)
+        {
+            double length = Math.Sqrt((P2.X - P1.X) * (P2.X - P1.X) + (P2.Y - P1.Y) * (P2.Y - P1.Y));
+            return Math.Abs(((P2.X - P1.X) * (point.Y - P1.Y)) - (point.X - P1.X) * (P2.Y - P1.Y)) <= 4 * length;
         }
         ///<summary>
         /// Method to deselect shape on Shape_MouseClick event.
@@ -914,7 +924,7 @@ namespace EltaRex
 
                 // The selected shape's entry, or both entries of a shape that already is a fill and
                 // outline pair, are replaced by a fill and outline pair in the usual fill-first order.
-                if (((Shapes)ActionList.Last()).FillOutline)
+                if (ActionList.Last() is OutlinedShapes && ((OutlinedShapes)ActionList.Last()).FillOutline)
                     ActionList.RemoveRange(ActionList.Count - 2, 2);
                 else
                     ActionList.RemoveAt(ActionList.Count - 1);
@@ -1259,7 +1269,7 @@ namespace EltaRex
                     ns = "end";
                     pictureBox1.Cursor = Cursors.SizeWE;
                 }
-                else if (Math.Abs(((P2.X - P1.X) * (p.Y - P1.Y)) - (p.X - P1.X) * (P2.Y - P1.Y)) < 0.0000001)
+                else if (IsOnLine(p))
                 {
                     pictureBox1.Cursor = Cursors.SizeAll;
 
@@ -1495,9 +1505,9 @@ namespace EltaRex
             }
             if (LineChoosen)
             {
-                // Same cross-product test as in pictureBox1_Click. When it passes, the whole line
-                // is dragged by the mouse deltas in Shape_MouseMove.
-                if (Math.Abs(((P2.X - P1.X) * (e.Y - P1.Y)) - (e.X - P1.X) * (P2.Y - P1.Y)) < 0.0000001)
+                // Same test as in pictureBox1_Click. When it passes, the whole line is dragged by
+                // the mouse deltas in Shape_MouseMove.
+                if (IsOnLine(e.Location))
                 {
                     pictureBox1.Cursor = Cursors.SizeAll;
                     mMove = true;
@@ -1942,7 +1952,7 @@ namespace EltaRex
             P2 = new Point(0, 0);
             // Focus moves to a hidden text box so an open NewTextBox fires Leave and its text
             // enters ActionList. This runs before RedrawImage and the saves bake ActionList into
-            // the bitmap.
+            // a copy of the bitmap.
             TextBox txtBox = new TextBox();
             pictureBox1.Controls.Add(txtBox);
             txtBox.Focus();
