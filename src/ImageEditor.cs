@@ -368,8 +368,8 @@ namespace EltaRex
         private void saveImageDialog_FileOk(object sender, CancelEventArgs e)
         {
             // Ends any text editing as soon as the user confirms a file name.
-            // saveAsToolStripMenuItem_Click then saves a copy that RedrawImage bakes anew.
-            RedrawImage().Dispose();
+            // saveAsToolStripMenuItem_Click then saves the copy that RedrawImage bakes.
+            DeselecttoolStripButton_Click(null, null);
         }
         #endregion
 

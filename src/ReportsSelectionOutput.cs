@@ -147,11 +147,11 @@ namespace EltaRex
                             // second. The array pass adds that variant when the file names the other.
                             if (ReportsSelectionBase.ReportObjectsList[i].ReportIndex == 4 || ReportsSelectionBase.ReportObjectsList[i].ReportIndex == 11)
                             {
+                                int state = ReportsSelectionBase.arrReports[ReportsSelectionBase.ReportObjectsList[i].ReportIndex];
                                 string[] variants = ReportsSelectionBase.ReportObjectsList[i].ReportIndex == 4
                                     ? new[] { EltaRexResource.Stress_Summary, EltaRexResource.Code_Compliance }
                                     : new[] { EltaRexResource.Pre_Verification_Stress, EltaRexResource.General_Stress };
-                                if ((ReportsSelectionBase.arrReports[ReportsSelectionBase.ReportObjectsList[i].ReportIndex] == 3 || ReportsSelectionBase.arrReports[ReportsSelectionBase.ReportObjectsList[i].ReportIndex] == 4)
-                                    && ReportsSelectionBase.ReportObjectsList[i].ReportName == variants[ReportsSelectionBase.arrReports[ReportsSelectionBase.ReportObjectsList[i].ReportIndex] - 3])
+                                if ((state == 3 || state == 4) && ReportsSelectionBase.ReportObjectsList[i].ReportName == variants[state - 3])
                                 {
                                     this.selectedReportsGridView.Rows.Add();
                                     LoadRowFromXML(ReportsSelectionBase.ReportObjectsList[i]);

@@ -63,9 +63,10 @@ namespace EltaRex
 
             public override Type BindToType(string assemblyName, string typeName)
             {
+                string assembly = new AssemblyName(assemblyName).Name;
                 foreach (Type type in imageListTypes)
                 {
-                    if (type.FullName == typeName && type.Assembly.GetName().Name == new AssemblyName(assemblyName).Name)
+                    if (type.FullName == typeName && type.Assembly.GetName().Name == assembly)
                         return type;
                 }
                 throw new SerializationException("Not a type of an image list: " + typeName);

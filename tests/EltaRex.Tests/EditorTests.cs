@@ -164,6 +164,7 @@ namespace EltaRex.Tests
         {
             string dir = Ui.TempModelDir();
             byte[] first = null, afterCancel = null;
+            Action<Form> cancel = file => Ui.Get<Button>(Ui.Get<object>(file, "owner"), "cancelButton").PerformClick();
             Ui.Steps(
                 form => { Press(form, "StoolStripButton"); Drag(form, 5, 5, 30, 20); Press(form, "saveAsToolStripMenuItem"); },
                 file => Ui.ChooseFile(file, dir + "shot.bmp"),
@@ -175,7 +176,7 @@ namespace EltaRex.Tests
                     Drag(form, 35, 5, 55, 30);
                     Press(form, "saveAsToolStripMenuItem");
                 },
-                file => Ui.Get<Button>(Ui.Get<object>(file, "owner"), "cancelButton").PerformClick(),
+                cancel,
                 form => { afterCancel = File.ReadAllBytes(dir + "shot.bmp"); form.Close(); },
                 box => Ui.Answer(box, DialogResult.No));
             new ImageEditor(new Point(0, 0), new Size(60, 40)).ShowDialog();
@@ -188,7 +189,7 @@ namespace EltaRex.Tests
             Ui.Steps(
                 form => form.Close(),
                 box => Ui.Answer(box, DialogResult.Yes),
-                file => Ui.Get<Button>(Ui.Get<object>(file, "owner"), "cancelButton").PerformClick(),
+                cancel,
                 form => { stayed = true; form.Close(); },
                 box => Ui.Answer(box, DialogResult.No));
             new ImageEditor(new Point(0, 0), new Size(60, 40)).ShowDialog();
