@@ -19,14 +19,8 @@ namespace EltaRex
         {
             List<ImageClass> imgList = new List<ImageClass>();
 
-           
-            ObjectToSerialize commands = new ObjectToSerialize();
-            commands.Images = imgList;
             Serializer s = new Serializer();
-            
-            // The object built above is replaced by whatever DeSerializeObject returns, so only
-            // its result is used.
-            commands = s.DeSerializeObject(FilePath);
+            ObjectToSerialize commands = s.DeSerializeObject(FilePath);
 
             // If the call returns null, the caller gets the empty list created above rather than
             // null.
