@@ -162,7 +162,7 @@ namespace EltaRex
             this.saveToImageGalleryToolStripMenuItem.Image = EltaRexResource._76_6_png_16x16;
             this.saveToImageGalleryToolStripMenuItem.Name = "saveToImageGalleryToolStripMenuItem";
             resources.ApplyResources(this.saveToImageGalleryToolStripMenuItem, "saveToImageGalleryToolStripMenuItem");
-            this.saveToImageGalleryToolStripMenuItem.Click += new System.EventHandler(this.saveToImageGalleryStripMenuItem_Click);
+            this.saveToImageGalleryToolStripMenuItem.Click += new System.EventHandler(this.saveToImageGalleryToolStripMenuItem_Click);
             // 
             // toolStripMenuItem1
             // 
@@ -310,7 +310,7 @@ namespace EltaRex
             this.saveToImageGalleryToolStripButton.Image = EltaRexResource._76_6;
             resources.ApplyResources(this.saveToImageGalleryToolStripButton, "saveToImageGalleryToolStripButton");
             this.saveToImageGalleryToolStripButton.Name = "saveToImageGalleryToolStripButton";
-            this.saveToImageGalleryToolStripButton.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.saveToImageGalleryToolStripButton.Click += new System.EventHandler(this.saveToImageGalleryToolStripButton_Click);
             // 
             // CopytoolStripButton
             // 
@@ -710,8 +710,8 @@ namespace EltaRex
             this.Name = "ImageEditor";
             this.ShowIcon = false;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.ScreenCapture_Load);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.ScreenCapture_Closing);
+            this.Load += new System.EventHandler(this.ImageEditor_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.ImageEditor_Closing);
             this.MainmenuStrip.ResumeLayout(false);
             this.MainmenuStrip.PerformLayout();
             this.ToptoolStrip.ResumeLayout(false);

@@ -85,7 +85,7 @@ namespace EltaRex
         ///<summary>
         /// Defining data objects to store Starting Location of Drawing.
         ///</summary>
-        private PaintItems paintItemObj, paintItemObj1, paintItemObj2, paintItemObj3;
+        private PaintItems paintItemObj, fillItem, editedItem, editedFill;
         private Point startLocation;
 
         ///<summary>
@@ -102,12 +102,12 @@ namespace EltaRex
         ///<summary>
         /// Rectangle to store initial node for line Drawing.
         ///</summary>
-        private Rectangle r1;
+        private Rectangle startNode;
 
         ///<summary>
         /// Rectangle to store End node for line Drawing.
         ///</summary>
-        private Rectangle r2;
+        private Rectangle endNode;
 
         ///<summary>
         /// Enum Representation of all Sizeable Nodes.
@@ -116,7 +116,7 @@ namespace EltaRex
             LeftMiddle, LeftBottom, LeftUp,
             RightUp, RightMiddle, RightBottom, BottomMiddle,
             None }
-        private string ns;
+        private string lineNodeSelected;
 
         ///<summary>
         /// Options for Text Customization.
@@ -159,7 +159,7 @@ namespace EltaRex
         private int brushWidth;
         private int oldX, oldY;
         private int NodeSize;
-        private int flag;
+        private int deselectFlag;
         private string ImageName;
 
         
@@ -188,7 +188,7 @@ namespace EltaRex
             // Copies the screen area starting at location, with imageSize, into a new bitmap that
             // becomes the picture to edit.
             Bitmap printscreen = new Bitmap(imageSize.Width, imageSize.Height);
-            Graphics graphics = Graphics.FromImage(printscreen as Image);
+            Graphics graphics = Graphics.FromImage(printscreen);
 
             graphics.CopyFromScreen(location, new Point(0, 0), printscreen.Size);
             graphics.Dispose();
@@ -210,7 +210,7 @@ namespace EltaRex
             NewtoolStripButton.Visible = newToolStripMenuItem.Visible = false;
             ImageName = imgName;
         }
-        private void ScreenCapture_Load(object sender, EventArgs e)
+        private void ImageEditor_Load(object sender, EventArgs e)
         {
 
             pictureBox1.Paint += new PaintEventHandler(DrawRectangle_Paint);
@@ -246,13 +246,13 @@ namespace EltaRex
 
             var families = fonts.Families;
             int count = families.Length;
-            string[] str = new string[families.Length];
+            string[] fontNames = new string[families.Length];
 
             for (int i = 0; i < count; i++)
             {
-                str[i] = families[i].Name;
+                fontNames[i] = families[i].Name;
             }
-            FonttoolStripComboBox.Items.AddRange(str);
+            FonttoolStripComboBox.Items.AddRange(fontNames);
 
             ToolStripControlHost tcp = new ToolStripControlHost(TransparencytrackBar);
             // DrawtoolStrip holds seven items, so index 7 places the track bar right after
@@ -274,7 +274,7 @@ namespace EltaRex
                 galleryFlag = false;
             }
         }
-        private void ScreenCapture_Closing(object sender, CancelEventArgs e)
+        private void ImageEditor_Closing(object sender, CancelEventArgs e)
         {
             if (CloseImage() == DialogResult.Cancel)
             {
@@ -288,8 +288,7 @@ namespace EltaRex
                 {
                     if (Application.OpenForms[i].Name == "MainForm")
                     {
-                        Form form2 = Application.OpenForms[i];
-                        form2.Close();
+                        Application.OpenForms[i].Close();
                         break;
                     }
                 }
@@ -482,20 +481,20 @@ namespace EltaRex
             {
                 // The endpoint nodes are rebuilt on every paint, so hit tests in ChangeCursor use
                 // the line's latest position.
-                r1 = new Rectangle(P1.X - 4, P1.Y - 4, NodeSize, NodeSize);
-                r2 = new Rectangle(P2.X - 4, P2.Y - 4, NodeSize, NodeSize);
+                startNode = new Rectangle(P1.X - 4, P1.Y - 4, NodeSize, NodeSize);
+                endNode = new Rectangle(P2.X - 4, P2.Y - 4, NodeSize, NodeSize);
                 g.DrawLine(LinePen, P1, P2);
-                g.DrawRectangle(NodePen, r1);
-                g.DrawRectangle(NodePen, r2);
+                g.DrawRectangle(NodePen, startNode);
+                g.DrawRectangle(NodePen, endNode);
             }
             if (PenChoosen)
             {
                 if (LinePoints.Count() >= 2)
                 {
-                    for (int dr = 0; dr < LinePoints.Count(); dr++)
+                    for (int i = 0; i < LinePoints.Count(); i++)
                     {
-                        if (dr < LinePoints.Count - 1)
-                            g.DrawLine(DrawingPen, LinePoints[dr], LinePoints[dr + 1]);
+                        if (i < LinePoints.Count - 1)
+                            g.DrawLine(DrawingPen, LinePoints[i], LinePoints[i + 1]);
                     }
                 }
 
@@ -576,8 +575,8 @@ namespace EltaRex
                     // true argument marks the outline as half of a pair, which tells undo, redo,
                     // editing and colour changes to treat the last two entries as one shape.
                     paintItemObj = new OutlinedShapes(OutlinePen, rect, "rectangle", true);
-                    paintItemObj1 = new FilledShapes(FillBrush, rect, "rectangle");
-                    ActionList.Add(paintItemObj1);
+                    fillItem = new FilledShapes(FillBrush, rect, "rectangle");
+                    ActionList.Add(fillItem);
                     ActionList.Add(paintItemObj);
 
                 }
@@ -597,8 +596,8 @@ namespace EltaRex
                 else if (FilledOutline)
                 {
                     paintItemObj = new OutlinedShapes(OutlinePen, rect, "ellipse", true);
-                    paintItemObj1 = new FilledShapes(FillBrush, rect, "ellipse");
-                    ActionList.Add(paintItemObj1);
+                    fillItem = new FilledShapes(FillBrush, rect, "ellipse");
+                    ActionList.Add(fillItem);
                     ActionList.Add(paintItemObj);
 
                 }
@@ -606,8 +605,7 @@ namespace EltaRex
             if (LineChoosen)
             {
                 // LinePen was made fresh on mouse down, so this line keeps its colour and width.
-                Pen p2 = LinePen;
-                paintItemObj = new LineDrawing(p2, P1, P2);
+                paintItemObj = new LineDrawing(LinePen, P1, P2);
                 ActionList.Add(paintItemObj);
             }
             canResize = false;
@@ -658,13 +656,12 @@ namespace EltaRex
         private Rectangle normalize(int X1, int Y1, int X2, int Y2)
         {
             // Example: start (50,40), current (20,60) gives a rectangle of (20,40,30,20).
-            int sX2 = Math.Min(X1, X2);
-            int sY2 = Math.Min(Y1, Y2);
+            int left = Math.Min(X1, X2);
+            int top = Math.Min(Y1, Y2);
             int width = Math.Abs(X1 - X2);
             int height = Math.Abs(Y1 - Y2);
 
-            Rectangle r = new Rectangle(sX2, sY2, width, height);
-            return r;
+            return new Rectangle(left, top, width, height);
         }
         /// <summary>
         /// Eventhandler for Mouse Click to deselect shape on loss of focus.
@@ -678,12 +675,10 @@ namespace EltaRex
             Point coordinates = me.Location;
             if (LineChoosen)
             {
-                Rectangle r11 = new Rectangle(r1.X + 5, r1.Y + 5, r1.Width + 10, r1.Height + 10);
-                Rectangle r22 = new Rectangle(r2.X + 5, r2.Y + 5, r2.Width + 10, r2.Height + 10);
                 // A click on the line, or on one of its end nodes, keeps it selected. Example:
                 // P1=(0,0), P2=(10,0); click (5,3) is 3 pixels off and passes, while click (5,-30)
                 // and click (5,30) go to deselect.
-                if (IsOnLine(coordinates) || r1.Contains(coordinates) || r2.Contains(coordinates))
+                if (IsOnLine(coordinates) || startNode.Contains(coordinates) || endNode.Contains(coordinates))
                 {
                     pictureBox1.Cursor = Cursors.SizeAll;
                     mMove = true;
@@ -696,8 +691,8 @@ namespace EltaRex
             }
             else if (RecChoosen || EllipseChoosen)
             {
-                Rectangle r1 = new Rectangle(rect.X - 5, rect.Y - 5, rect.Width + 10, rect.Height + 10);
-                if (!r1.Contains(coordinates))
+                Rectangle shapeArea = new Rectangle(rect.X - 5, rect.Y - 5, rect.Width + 10, rect.Height + 10);
+                if (!shapeArea.Contains(coordinates))
                 {
                     deselect();
                 }
@@ -724,7 +719,7 @@ namespace EltaRex
             pictureBox1.MouseDown -= new MouseEventHandler(Shape_MouseDown);
             pictureBox1.MouseMove -= new MouseEventHandler(Shape_MouseMove);
             NodeSize = 0;
-            flag = 1;
+            deselectFlag = 1;
             pictureBox1.Invalidate();
         }
         #region Shapes Mouse Events
@@ -822,8 +817,8 @@ namespace EltaRex
             {
                 if (ActionList.Count > 0)
                 {
-                    object obi = ActionList.ElementAt(ActionList.Count - 1);
-                    if (obi is FilledShapes)
+                    object lastItem = ActionList.ElementAt(ActionList.Count - 1);
+                    if (lastItem is FilledShapes)
                     {
                         ActionList.RemoveAt(ActionList.Count - 1);
                         if (RecChoosen)
@@ -837,9 +832,9 @@ namespace EltaRex
                             ActionList.Add(outlinedShapes);
                         }
                     }
-                    else if (obi is OutlinedShapes)
+                    else if (lastItem is OutlinedShapes)
                     {
-                        OutlinedShapes os = (OutlinedShapes)obi;
+                        OutlinedShapes os = (OutlinedShapes)lastItem;
                         if (os.FillOutline == true)
                         {
                             // The last entry is the outline of a fill-with-outline pair. Its fill
@@ -877,10 +872,10 @@ namespace EltaRex
             {
                 if (ActionList.Count > 0)
                 {
-                    object obi = ActionList.ElementAt(ActionList.Count - 1);
-                    if (obi is OutlinedShapes)
+                    object lastItem = ActionList.ElementAt(ActionList.Count - 1);
+                    if (lastItem is OutlinedShapes)
                     {
-                        OutlinedShapes os = (OutlinedShapes)obi;
+                        OutlinedShapes os = (OutlinedShapes)lastItem;
                         if (os.FillOutline == true)
                         {
                             // A fill-with-outline shape takes two entries, and both are replaced
@@ -893,13 +888,13 @@ namespace EltaRex
                         }
                         if (RecChoosen)
                         {
-                            FilledShapes outlinedShapes = new FilledShapes(FillBrush, rect, "rectangle");
-                            ActionList.Add(outlinedShapes);
+                            FilledShapes filledShape = new FilledShapes(FillBrush, rect, "rectangle");
+                            ActionList.Add(filledShape);
                         }
                         else if (EllipseChoosen)
                         {
-                            FilledShapes outlinedShapes = new FilledShapes(FillBrush, rect, "ellipse");
-                            ActionList.Add(outlinedShapes);
+                            FilledShapes filledShape = new FilledShapes(FillBrush, rect, "ellipse");
+                            ActionList.Add(filledShape);
                         }
                     }
                     dirtyFlagG = dirtyFlagD = true;
@@ -931,14 +926,14 @@ namespace EltaRex
                 if (RecChoosen)
                 {
                     paintItemObj = new OutlinedShapes(OutlinePen, rect, "rectangle", true);
-                    paintItemObj1 = new FilledShapes(FillBrush, rect, "rectangle");
+                    fillItem = new FilledShapes(FillBrush, rect, "rectangle");
                 }
                 else if (EllipseChoosen)
                 {
                     paintItemObj = new OutlinedShapes(OutlinePen, rect, "ellipse", true);
-                    paintItemObj1 = new FilledShapes(FillBrush, rect, "ellipse");
+                    fillItem = new FilledShapes(FillBrush, rect, "ellipse");
                 }
-                ActionList.Add(paintItemObj1);
+                ActionList.Add(fillItem);
                 ActionList.Add(paintItemObj);
                 pictureBox1.Invalidate();
                 dirtyFlagG = dirtyFlagD = true;
@@ -963,10 +958,10 @@ namespace EltaRex
         {
             if (ActionList.Count > 0)
             {
-                object obi = ActionList.ElementAt(ActionList.Count - 1);
-                if (obi is OutlinedShapes)
+                object lastItem = ActionList.ElementAt(ActionList.Count - 1);
+                if (lastItem is OutlinedShapes)
                 {
-                    OutlinedShapes os = (OutlinedShapes)obi;
+                    OutlinedShapes os = (OutlinedShapes)lastItem;
                     // A new pen is assigned so other items that hold the previous OutlinePen
                     // object are not changed. The item stays the last entry after being removed
                     // and added back.
@@ -1041,11 +1036,11 @@ namespace EltaRex
         private void LF_toolStripSplitButton_ButtonClick(object sender, EventArgs e)
         {
             if (LineChoosen)
-                l_drawing();
+                line_drawing();
             else if (PenChoosen)
-                p_drawing();
+                pen_drawing();
             else
-                l_drawing(); ;
+                line_drawing();
         }
         private void lineMenu()
         {
@@ -1059,7 +1054,7 @@ namespace EltaRex
             txtBox.Focus();
             txtBox.Hide();
             txtBox.Dispose();
-            l_drawing();
+            line_drawing();
         }
         private void LFtoolStripButton_Click(object sender, EventArgs e)
         {
@@ -1067,9 +1062,9 @@ namespace EltaRex
         }
         private void lineToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            l_drawing();
+            line_drawing();
         }
-        private void l_drawing()
+        private void line_drawing()
         {
             // Zeroing the points keeps a previous line from showing as a preview.
             P1 = new Point(0, 0);
@@ -1085,9 +1080,9 @@ namespace EltaRex
         }
         private void freeHandToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            p_drawing();
+            pen_drawing();
         }
-        private void p_drawing()
+        private void pen_drawing()
         {
             lineToolStripMenuItem.Checked = false;
             LF_toolStripSplitButton.Text = "Free Hand";
@@ -1119,8 +1114,7 @@ namespace EltaRex
             // cleared below and reused for the next stroke.
             if (LinePoints.Count() > 2)
             {
-                Pen p2 = DrawingPen;
-                PenDrawing pd = new PenDrawing(p2);
+                PenDrawing pd = new PenDrawing(DrawingPen);
                 pd.CopyPoints(LinePoints);
                 ActionList.Add(pd);
                 pictureBox1.Invalidate();
@@ -1257,16 +1251,17 @@ namespace EltaRex
             }
             else if (LineChoosen)
             {
-                // ns is reset on mouse down and set again here on the first move while the pointer
-                // is over an endpoint node. That decides which endpoint Shape_MouseMove drags.
-                if (r1.Contains(p))
+                // lineNodeSelected is reset on mouse down and set again here on the first move
+                // while the pointer is over an endpoint node. That decides which endpoint
+                // Shape_MouseMove drags.
+                if (startNode.Contains(p))
                 {
-                    ns = "start";
+                    lineNodeSelected = "start";
                     pictureBox1.Cursor = Cursors.SizeWE;
                 }
-                else if (r2.Contains(p))
+                else if (endNode.Contains(p))
                 {
-                    ns = "end";
+                    lineNodeSelected = "end";
                     pictureBox1.Cursor = Cursors.SizeWE;
                 }
                 else if (IsOnLine(p))
@@ -1327,11 +1322,11 @@ namespace EltaRex
                 {
                     int dx = e.X - oldX;
                     int dy = e.Y - oldY;
-                    if (ns == "start")
+                    if (lineNodeSelected == "start")
                     {
                         P1 = new Point(P1.X + dx, P1.Y + dy);
                     }
-                    else if (ns == "end")
+                    else if (lineNodeSelected == "end")
                         P2 = new Point(P2.X + dx, P2.Y + dy);
                     else
                     {
@@ -1415,13 +1410,13 @@ namespace EltaRex
             isMouseDown = false;
             mMove = false;
             //Create the Action;
-            if (paintItemObj2 is Shapes)
+            if (editedItem is Shapes)
             {
-                Shapes p = (Shapes)paintItemObj2;
+                Shapes p = (Shapes)editedItem;
                 p.Rec = rect;
                 if (p.FillOutline == true)
                 {
-                    Shapes q = (Shapes)paintItemObj3;
+                    Shapes q = (Shapes)editedFill;
                     q.Rec = rect;
                     ActionList.Add(q);
                     ActionList.Add(p);
@@ -1441,15 +1436,15 @@ namespace EltaRex
             }
 
             pictureBox1.Invalidate();
-            // flag is set by deselect, which unhooks only MouseDown and MouseMove. This MouseUp
-            // still fires and finishes the deselect: it clears the selection and re-enters drawing
-            // mode for the current tool, so the next drag draws a new shape.
-            if (flag == 1)
+            // deselectFlag is set by deselect, which unhooks only MouseDown and MouseMove. This
+            // MouseUp still fires and finishes the deselect: it clears the selection and re-enters
+            // drawing mode for the current tool, so the next drag draws a new shape.
+            if (deselectFlag == 1)
             {
                 P1 = new Point(0, 0);
                 P2 = new Point(0, 0);
                 rect = new Rectangle(0, 0, 0, 0);
-                flag = 0;
+                deselectFlag = 0;
 
                 if (RecChoosen)
                 {
@@ -1460,7 +1455,7 @@ namespace EltaRex
                     ellipse_drawing();
                 }
                 else if (LineChoosen)
-                    l_drawing();
+                    line_drawing();
             }
             dirtyFlagG = dirtyFlagD = true;
         }
@@ -1475,16 +1470,16 @@ namespace EltaRex
             // Editing works on the last action only. It is taken out of ActionList while the mouse
             // is down and added back in Shape_MouseUp with the edited geometry. A filled shape
             // with outline takes two slots, fill at Count-2 and outline last, so both are lifted
-            // and the fill is kept in paintItemObj3.
+            // and the fill is kept in editedFill.
             int l = ActionList.Count();
             if (l != 0)
             {
                 // Removal of last action so that it can be edited.
-                paintItemObj2 = ActionList.ElementAt(l - 1);
-                Shapes s = (Shapes)paintItemObj2;
+                editedItem = ActionList.ElementAt(l - 1);
+                Shapes s = (Shapes)editedItem;
                 if (s.FillOutline)
                 {
-                    paintItemObj3 = ActionList.ElementAt(ActionList.Count - 2);
+                    editedFill = ActionList.ElementAt(ActionList.Count - 2);
                     ActionList.RemoveRange(l - 2, 2);
                 }
                 else
@@ -1494,7 +1489,7 @@ namespace EltaRex
             // The node and move mode are decided once, at the press, and then hold for the whole
             // drag.
             nodeSelected = SizeableNodes.None;
-            ns = " ";
+            lineNodeSelected = " ";
             if (RecChoosen || EllipseChoosen)
             {
                 nodeSelected = GetNodeSelectable(e.Location);
@@ -1690,7 +1685,7 @@ namespace EltaRex
 
             Create_TextBox(location);
             // Records where the text will be drawn when NewTextBox_Leave commits it.
-            loc = new PointF((float)e.X, (float)e.Y);
+            loc = new PointF(e.X, e.Y);
             str = NewTextBox.Text;
 
 
@@ -1885,7 +1880,7 @@ namespace EltaRex
         #region Color Transparency
         private void TransparencytrackBar_ValueChanged(object sender, EventArgs e)
         {
-            AlphaValue = Convert.ToInt32(TransparencytrackBar.Value);
+            AlphaValue = TransparencytrackBar.Value;
             // FromArgb(alpha, color) keeps the RGB and replaces only the alpha. Example: alpha 128
             // on opaque red gives (128,255,0,0). The track bar runs from 10 to 255, so the fill
             // never becomes fully transparent.
@@ -1914,8 +1909,7 @@ namespace EltaRex
                     if (os.FillOutline)
                     {
                         // In a fill-with-outline pair the fill sits just below the outline.
-                        Object obj2 = ActionList.ElementAt(ActionList.Count - 2);
-                        FilledShapes fs = (FilledShapes)obj2;
+                        FilledShapes fs = (FilledShapes)ActionList.ElementAt(ActionList.Count - 2);
                         fs.Sb = new SolidBrush(ColorFilled);
                         ActionList.RemoveRange(ActionList.Count - 2, 2);
                         ActionList.Add(fs);
@@ -2055,7 +2049,7 @@ namespace EltaRex
         /// </summary>
         /// <param name="sender">Control which generated the event.</param>
         /// <param name="e">Argument to the event.</param>
-        private void saveToImageGalleryStripMenuItem_Click(object sender, EventArgs e)
+        private void saveToImageGalleryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool dialogFlag = true;   //if this is true then we must show the SaveImageDialog.
             DialogResult dialogueResult = DialogResult.Cancel;
@@ -2211,8 +2205,7 @@ namespace EltaRex
                 ActionList.Clear();
                 pictureBox1.Invalidate();
 
-                Image myImage = new Bitmap(bmp);
-                pictureBox1.Image = myImage;
+                pictureBox1.Image = new Bitmap(bmp);
                 // Save writes back to the opened file, and the disk prompt on close uses this
                 // path.
                 saveLocation = imgPath;
@@ -2230,9 +2223,9 @@ namespace EltaRex
             OpenImage();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void saveToImageGalleryToolStripButton_Click(object sender, EventArgs e)
         {
-            saveToImageGalleryStripMenuItem_Click(null, null);
+            saveToImageGalleryToolStripMenuItem_Click(null, null);
         }
 
     }
