@@ -263,7 +263,7 @@ namespace EltaRex{
 			{
 				foreach (ListViewItem item in ImageCollection)
 				{
-					string imageName = item.Text.ToString();
+					string imageName = item.Text;
                     ImageAttributes imageAttributes = new ImageAttributes(imageName, (Image)item.Tag);
                     using (ImageDescription fd = new ImageDescription(imageAttributes))
                     // Each selected image gets its own description dialog; cancelling one skips

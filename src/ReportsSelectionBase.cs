@@ -50,8 +50,8 @@ namespace EltaRex
         string modelDirectory = null;
         int actualWidth = 152;
         int decreasedWidth = 132;
-        int avWidth = 211;
-        int dWidth = 193;
+        int availableWidth = 211;
+        int decreasedAvailableWidth = 193;
         private int m_imagesCount = 0;
         uint helpID = 0;
         private TypeOfReport reportType;
@@ -178,14 +178,14 @@ namespace EltaRex
                 selectedReportsGridView.Columns["ReportNameCol"].Width =
                     decreasedWidth;
             }
-            // The available grid has one column, 211 (avWidth) wide without a scroll bar and 193
-            // (dWidth) with one.
+            // The available grid has one column, 211 (availableWidth) wide without a scroll bar
+            // and 193 (decreasedAvailableWidth) with one.
             VScrollBar vsSBReport = availableReportsGridView.Controls.OfType<VScrollBar>()
                 .First();
 
             if (vsSBReport.Visible)
             {
-                availableReportsGridView.Columns[0].Width = dWidth;
+                availableReportsGridView.Columns[0].Width = decreasedAvailableWidth;
             }
         } /* ReportsSelection_Load method */
 
@@ -284,7 +284,7 @@ namespace EltaRex
             // Values 0 and 1 of TypeOfReport are the two word-processor types. Only those get the
             // drawn add-image icon and the image gallery. This test depends on the enum keeping
             // that order.
-            if ((int)reportType <= 1)
+            if (reportType <= TypeOfReport.OutputWord)
             {
                 if (e.RowIndex >= 0 && e.ColumnIndex == 2)
                 {
@@ -316,7 +316,7 @@ namespace EltaRex
         private void selectedReportsGridView_CellContentClick ( object sender,
             DataGridViewCellEventArgs e )
         {
-            if ((int)reportType <= 1)
+            if (reportType <= TypeOfReport.OutputWord)
             {
                 DataGridView dataGridView = ( DataGridView )sender;
                 if (dataGridView.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
@@ -411,7 +411,7 @@ namespace EltaRex
 
                 if (!vsSBReport.Visible)
                 {
-                    availableReportsGridView.Columns[0].Width = avWidth;
+                    availableReportsGridView.Columns[0].Width = availableWidth;
                 }
             }
         } /* addToSelectedButton_Click method */
@@ -445,7 +445,7 @@ namespace EltaRex
 
             if (!vsSBReport.Visible)
             {
-                availableReportsGridView.Columns[0].Width = avWidth;
+                availableReportsGridView.Columns[0].Width = availableWidth;
             }
         } /* addAllButton_Click method */
 
@@ -489,7 +489,7 @@ namespace EltaRex
 
                 if (vsSBReport.Visible)
                 {
-                    availableReportsGridView.Columns[0].Width = dWidth;
+                    availableReportsGridView.Columns[0].Width = decreasedAvailableWidth;
                 }
             }
             // Returned reports are appended at the bottom, so the list is sorted by name again.
@@ -526,7 +526,7 @@ namespace EltaRex
 
             if (vsSBReport.Visible)
             {
-                availableReportsGridView.Columns[0].Width = dWidth;
+                availableReportsGridView.Columns[0].Width = decreasedAvailableWidth;
             }
             availableReportsGridView.Sort(availableReportsGridView.Columns[0],
                         ListSortDirection.Ascending);
@@ -721,7 +721,7 @@ namespace EltaRex
                             ReportObjectsList.Add ( rObj );
                             // ReportIndex must be a valid index into arrReports.
                             arrReports[rObj.ReportIndex] = 1;
-                            if ( (int)reportType <= 1 )
+                            if ( reportType <= TypeOfReport.OutputWord )
                             {
                                 if ( rObj.ImageList != null )
                                 {
@@ -1199,7 +1199,7 @@ namespace EltaRex
         protected enum TypeOfReport
         {
             /// <summary>
-            /// The numeric values matter: comparisons against 1 separate the word types from the
+            /// The order matters: comparisons against OutputWord separate the word types from the
             /// text types.
             /// </summary>
             InputWord = 0, OutputWord = 1, InputText = 2, OutputText = 3

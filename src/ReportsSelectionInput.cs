@@ -16,7 +16,7 @@ namespace EltaRex
         public ReportsSelectionInput(int[] arrRep, string filename, string modelDir, int rptType, int sel) : base(arrRep, filename, modelDir, rptType, sel)
         {
             InitializeComponent();
-            if (rptType == 2) HelpID = 7002;//Generate Input Listings;
+            if (rptType == (int)TypeOfReport.InputText) HelpID = 7002;//Generate Input Listings;
             else HelpID = 47;
             this.Text = EltaRexResource.Model_Input_Listings;
             ReportsArray = ReportCollection.GetInputReportArray(arrSize);

@@ -77,7 +77,7 @@ namespace EltaRex
             // ReportsArray must be at least as long as arrReports, because LoadReportsFromArray
             // loops over arrReports and indexes ReportsArray with the same counter.
             ReportsArray = ReportCollection.GetOutputReportArray(arrSize);
-            if (rptType == 3) HelpID = 982;//Generate Output Results;
+            if (rptType == (int)TypeOfReport.OutputText) HelpID = 982;//Generate Output Results;
             else HelpID = 93;
         }
         #endregion
