@@ -68,7 +68,6 @@ namespace EltaRex
         {
             InitializeComponent();
             //assign parameters to class variables
-            CheckBoxes = new int[cBoxes.Length];
             // This keeps the caller's array reference, so the writes in okButton_Click land in the
             // caller's array.
             CheckBoxes = cBoxes;
