@@ -11,17 +11,17 @@ namespace EltaRex
     /// </summary>
     public class FilledShapes : Shapes
     {
-        private SolidBrush sb;
-        public SolidBrush Sb
+        private SolidBrush fillBrush;
+        public SolidBrush FillBrush
         {
-            get { return sb; }
-            set { sb = value; }
+            get { return fillBrush; }
+            set { fillBrush = value; }
         }
 
         /// Constructor that takes SolidBrush, Rectangle and type as input
         public FilledShapes(SolidBrush s, Rectangle r, string st)
         {
-            Sb = s;
+            FillBrush = s;
             Rec = r;
             ShapeType = st;
         }
@@ -32,9 +32,9 @@ namespace EltaRex
             // Matching is exact and case-sensitive; any other ShapeType draws nothing and raises
             // no error.
             if (ShapeType == "rectangle")
-                g.FillRectangle(Sb, Rec);
+                g.FillRectangle(FillBrush, Rec);
             else if (ShapeType == "ellipse")
-                g.FillEllipse(Sb, Rec);
+                g.FillEllipse(FillBrush, Rec);
         }
     }
 }

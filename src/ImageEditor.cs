@@ -1910,7 +1910,7 @@ namespace EltaRex
                     {
                         // In a fill-with-outline pair the fill sits just below the outline.
                         FilledShapes fs = (FilledShapes)ActionList.ElementAt(ActionList.Count - 2);
-                        fs.Sb = new SolidBrush(ColorFilled);
+                        fs.FillBrush = new SolidBrush(ColorFilled);
                         ActionList.RemoveRange(ActionList.Count - 2, 2);
                         ActionList.Add(fs);
                         ActionList.Add(os);
@@ -1931,7 +1931,7 @@ namespace EltaRex
         private void Change_FillShape(FilledShapes fs)
         {
             ActionList.RemoveAt(ActionList.Count - 1);
-            fs.Sb = new SolidBrush(ColorFilled);
+            fs.FillBrush = new SolidBrush(ColorFilled);
             ActionList.Add(fs);
             FillBrush = new SolidBrush(ColorFilled);
             pictureBox1.Invalidate();
